@@ -4184,6 +4184,14 @@ namespace USB_2000_Utility
         {
             
         }
+
+        private void AIControl_ZeroCalibrationClick()
+        {
+        }
+
+        private void AIControl_SpanCalibrationClick()
+        {
+        }
         /// <summary>
         /// 将Value的各位拆分为byte数组
         /// </summary>
