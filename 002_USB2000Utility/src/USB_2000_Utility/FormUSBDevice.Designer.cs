@@ -201,14 +201,14 @@ namespace USB_2000_Utility
             // 
             this.lbLog.FormattingEnabled = true;
             this.lbLog.ItemHeight = 12;
-            this.lbLog.Location = new System.Drawing.Point(0, 452 + height - 600);
+            this.lbLog.Location = new System.Drawing.Point(0, height + 6);
             this.lbLog.Name = "lbLog";
             this.lbLog.Size = new System.Drawing.Size(506, 88);
             this.lbLog.TabIndex = 1;
             // 
             // btnSaveLog
             // 
-            this.btnSaveLog.Location = new System.Drawing.Point(512, 481 + height - 600);
+            this.btnSaveLog.Location = new System.Drawing.Point(512, height + 35);
             this.btnSaveLog.Name = "btnSaveLog";
             this.btnSaveLog.Size = new System.Drawing.Size(75, 23);
             this.btnSaveLog.TabIndex = 2;
@@ -218,7 +218,7 @@ namespace USB_2000_Utility
             // 
             // btnClearLog
             // 
-            this.btnClearLog.Location = new System.Drawing.Point(512, 452 + height - 600);
+            this.btnClearLog.Location = new System.Drawing.Point(512, height + 6);
             this.btnClearLog.Name = "btnClearLog";
             this.btnClearLog.Size = new System.Drawing.Size(75, 23);
             this.btnClearLog.TabIndex = 2;
@@ -235,7 +235,7 @@ namespace USB_2000_Utility
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(594, 540);
+            this.ClientSize = new System.Drawing.Size(594, height + 94);
             this.Controls.Add(this.btnClearLog);
             this.Controls.Add(this.btnSaveLog);
             this.Controls.Add(this.lbLog);

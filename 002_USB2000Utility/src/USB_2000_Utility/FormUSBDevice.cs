@@ -410,9 +410,8 @@ namespace USB_2000_Utility
 
         public FormUSBDevice(ushort i_usUsbDeviceID, byte i_byUsbBoardID)
         {
-            // Two device IDs get a taller tab control. The height overload moves the log box and
-            // both buttons down by height - 600, so 700 moves them 100 px lower and 950 moves them
-            // 350 px lower.
+            // Two device IDs get a taller tab control. The height overload puts the log box and
+            // both buttons below it and makes the window taller to match.
             if (i_usUsbDeviceID == 0x1251)
             {
                 InitializeComponent(700);
@@ -484,7 +483,7 @@ namespace USB_2000_Utility
 
                     MessageBox.Show("Failed to open ICPDAS USB device.\n" + "[ErrCode]:" + iOpenDeviceRes.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
-                    Log("nFailed to open ICPDAS USB device.");  
+                    Log("Failed to open ICPDAS USB device.");  
 
                     // Closing from Load raises FormClosing, which clears m_threadRun and closes
                     // and disposes m_UsbIO. No thread was started on this path.
@@ -3616,6 +3615,7 @@ namespace USB_2000_Utility
                         case 0x1164: devTypeDesc = "USB-2264-16 (Board: " + m_byUsbBoardID.ToString() + ")"; break;
                         case 0x1168: devTypeDesc = "USB-2268-18 (Board: " + m_byUsbBoardID.ToString() + ")"; break;
                         case 0x1255: devTypeDesc = "USB-2255-64 (Board: " + m_byUsbBoardID.ToString() + ")"; break;
+                        case 0x1245: devTypeDesc = "USB-2245-64 (Board: " + m_byUsbBoardID.ToString() + ")"; break;
                     }
                     this.Text = devTypeDesc;
                 }
@@ -3685,7 +3685,7 @@ namespace USB_2000_Utility
             int iRes;
             if ((iRes = m_UsbIO.LoadDefault()) != 0)
             {
-                PutMeesageToLog("SetDeviceDescription failure", iRes);
+                PutMeesageToLog("LoadDefault failure", iRes);
             }
             else
             {
