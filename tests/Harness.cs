@@ -17,7 +17,14 @@ namespace Tests
     {
         public const string Devices = "0x41A:1,0x40B:2,0x1000:3,0x454:16,0x1245:5,0x409:7";
 
-        static UI() { Environment.SetEnvironmentVariable("USBIO_DEVICES", Devices); }
+        static UI()
+        {
+            Environment.SetEnvironmentVariable("USBIO_DEVICES", Devices);
+            ICPDAS_USBIO.ScanDevice();
+        }
+
+        /// <summary>The simulated module, whose inputs a test sets.</summary>
+        public static ICPDAS_USBIO.SimModule Module(ushort did, byte bid) { return ICPDAS_USBIO.Module(did, bid); }
 
         /// <summary>The list window, shown as Program.Main shows it.</summary>
         public static FormUSB2000Utility StartList()
@@ -98,5 +105,32 @@ namespace Tests
             Find<Button>(root, name).PerformClick();
             Pump(50);
         }
+
+        /// <summary>The control of type T whose Tag is tag (the controls built at run time have no Name).</summary>
+        public static T Tagged<T>(Control root, int tag) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T && c.Tag is int && (int)c.Tag == tag) return (T)c;
+                var found = c.HasChildren ? Tagged<T>(c, tag) : null;
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            Pump(50);
+        }
+
+        /// <summary>Types text into a box and presses Enter.</summary>
+        public static void Enter(TextBox box, string text)
+        {
+            box.Text = text;
+            Raise(box, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+
+        public static void Press(Control c) { Raise(c, "OnClick", EventArgs.Empty); }
     }
 }

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ICPDAS;
@@ -111,10 +110,7 @@ namespace Tests
         internal static void TypeAO(Form form, int channel, string text)
         {
             UI.Tab(form, "Analog Output");
-            var box = UI.Find<Panel>(form, "panel1").Controls.OfType<TextBox>().Where(t => t.Enabled).ElementAt(channel);
-            box.Text = text;
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
-            UI.Pump(50);
+            UI.Enter(UI.Find<Panel>(form, "panel1").Controls.OfType<TextBox>().Where(t => t.Enabled).ElementAt(channel), text);
         }
 
         [Fact]

@@ -213,12 +213,17 @@ namespace ICPDAS
         private SimModule m_module;
 
         /// <summary>
-        /// Runs body on the open module under its lock when it has the I/O kind (count > 0).
+        /// Runs body on the open module under its lock when it has the I/O kind (count > 0). A
+        /// module gone from the last scan (unplugged) answers no more.
         /// </summary>
         private int Call(Func<SimModule, int> count, Func<SimModule, int> body)
         {
             SimModule m = m_module;
             if (m == null) return ERR_NOT_OPEN;
+            lock (s_modules)
+            {
+                if (!s_attached.Contains(m)) return ERR_NO_DEVICE;
+            }
             lock (m)
             {
                 if (count != null && count(m) == 0) return ERR_NOT_SUPPORT;
@@ -332,7 +337,7 @@ namespace ICPDAS
         {
             return DIDo(m =>
             {
-                for (int i = 0; i < m.DI; i++) SetBit(value, i, Bit(m.DILevel, i) ^ (i < 32 && ((m.DIValueInverse >> i) & 1) != 0));
+                for (int i = 0; i < m.DI; i++) SetBit(value, i, Bit(m.DILevel, i) ^ (m.DIValueInverse != 0));
             });
         }
 
