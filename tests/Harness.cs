@@ -132,5 +132,21 @@ namespace Tests
         }
 
         public static void Press(Control c) { Raise(c, "OnClick", EventArgs.Empty); }
+
+        /// <summary>Selects just these rows of a list, as clicks on them do.</summary>
+        public static ListView Select(Control page, string list, params int[] rows)
+        {
+            var lv = Find<ListView>(page, list);
+            lv.SelectedItems.Clear();
+            foreach (int row in rows) lv.Items[row].Selected = true;
+            Pump(50);
+            return lv;
+        }
+
+        /// <summary>The texts of one column of a list, top to bottom.</summary>
+        public static string[] Column(Control page, string list, int column)
+        {
+            return Find<ListView>(page, list).Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+        }
     }
 }

@@ -1260,13 +1260,11 @@ namespace USB_2000_Utility
                 else
                 {
                     byClearHiFlagMaskLow = 0x00;
-                    int nIdx=0;
 
                     for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        nIdx = AOPage.DataListView.SelectedIndices[i];
+                        byClearHiFlagMaskLow |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
                     }
-                    byClearHiFlagMaskLow = Convert.ToByte((0x01 << (nIdx & 0xFF)) & 0xFF);
 
                 }
                 
@@ -1325,12 +1323,10 @@ namespace USB_2000_Utility
                 else
                 {
                     byClearLoFlagMaskLow = 0x00;
-                    int nIdx = 0;
                     for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        nIdx = AOPage.DataListView.SelectedIndices[i];
+                        byClearLoFlagMaskLow |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
                     }
-                    byClearLoFlagMaskLow = Convert.ToByte((0x01 << (nIdx & 0xFF)) & 0xFF);
                     
 
                 }
@@ -1527,7 +1523,7 @@ namespace USB_2000_Utility
             toBinary(m_byLoAlarmEnable, m_byAITotalCh, byTempLoEnable);
             toBinary(m_byLoAlarmMode, m_byAITotalCh, byTempLoMode);
 
-            AICtl.RefreshTypeAlarm(byTypeCode, byTempHiEnable, byTempLoEnable, byTempHiMode, byTempLoMode, m_fHiAlarmLimit, m_fLoAlarmLimit);
+            AICtl.RefreshTypeAlarm(m_byAIChTypeCode, byTempHiEnable, byTempLoEnable, byTempHiMode, byTempLoMode, m_fHiAlarmLimit, m_fLoAlarmLimit);
 
             //重新刷新页面中的类型
             string[] szAITypeString = new string[m_byAITotalCh];
@@ -1585,8 +1581,8 @@ namespace USB_2000_Utility
                     if ((iRes = m_UsbIO.AI_SetChCJCOffset(m_fAIChOffset)) != 0)
                     {
                         //向USB Log中放置一个错误信息，并提供一个错误代码
-                        PutMeesageToLog("Set analog input type code failure", iRes);
-                        m_UsbIO.AI_GetTypeCode(m_byAIChTypeCode);
+                        PutMeesageToLog("Set analog input channel CJC offset failure", iRes);
+                        m_UsbIO.AI_GetChCJCOffset(m_fAIChOffset);
                         bRes = false;
                     }
 
@@ -1600,8 +1596,8 @@ namespace USB_2000_Utility
                     if ((iRes = m_UsbIO.AI_SetChCJCOffset(m_fAIChOffset)) != 0)
                     {
                         //向USB Log中放置一个错误信息，并提供一个错误代码
-                        PutMeesageToLog("Set analog input type code failure", iRes);
-                        m_UsbIO.AI_GetTypeCode(m_byAIChTypeCode);
+                        PutMeesageToLog("Set analog input channel CJC offset failure", iRes);
+                        m_UsbIO.AI_GetChCJCOffset(m_fAIChOffset);
                         bRes = false;
                     }
                 }
@@ -1609,7 +1605,7 @@ namespace USB_2000_Utility
                 {
                     // This refresh reads SelectedIndices[0], so it needs at least one selected
                     // row.
-                    AICtl.RefreshType(m_byAIChTypeCode[AOPage.DataListView.SelectedIndices[0]]);
+                    AICtl.RefreshChCJCEnable(true, m_fAIChOffset[AOPage.DataListView.SelectedIndices[0]]);
                 }
             }
 
@@ -1733,11 +1729,11 @@ namespace USB_2000_Utility
                     {
                         if (i_bEnable)
                         {
-                            m_byAIChEnable[i >> 3] |= Convert.ToByte((0x01 << (i & 0xFF)) & 0xFF);
+                            m_byAIChEnable[i >> 3] |= Convert.ToByte((0x01 << (i & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAIChEnable[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0xFF))) & 0xFF);
+                            m_byAIChEnable[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0x07))) & 0xFF);
                         }
                     }
                     if ((iRes = m_UsbIO.AI_SetChEnable(m_byAIChEnable)) != 0)
@@ -1755,11 +1751,11 @@ namespace USB_2000_Utility
                     {
                         if (i_bEnable)
                         {
-                            m_byAIChEnable[AOPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                            m_byAIChEnable[AOPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAIChEnable[AOPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOPage.DataListView.SelectedIndices[i] & 0xFF))) & 0xFF);
+                            m_byAIChEnable[AOPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOPage.DataListView.SelectedIndices[i] & 0x07))) & 0xFF);
                         }
                     }
                     if ((iRes = m_UsbIO.AI_SetChEnable(m_byAIChEnable)) != 0)
@@ -3450,7 +3446,7 @@ namespace USB_2000_Utility
                 {
                     ControlComponent.AISettingControl AICtrl = (ControlComponent.AISettingControl)IOPage.SettingControl;
                     AICtrl.RefreshType(m_byAIChTypeCode[idxSel]);
-                    AICtrl.RefreshChEnable(((m_byAIChEnable[idxSel >> 3] >> (Convert.ToByte(idxSel & 0xFF))) & 1) > 0);
+                    AICtrl.RefreshChEnable(((m_byAIChEnable[idxSel >> 3] >> (Convert.ToByte(idxSel & 0x07))) & 1) > 0);
 
                     if (m_usUsbDeviceID == 0x40B)
                     {      //USB-2043：如果选择了一个通道，它的CJC开关应一直为开
