@@ -118,7 +118,8 @@ namespace Tests
             return null;
         }
 
-        static void Raise(Control c, string method, EventArgs e)
+        /// <summary>Raises a control's event as user input does, through its On... method.</summary>
+        public static void Raise(Control c, string method, EventArgs e)
         {
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
             Pump(50);

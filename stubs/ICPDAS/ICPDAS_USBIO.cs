@@ -77,19 +77,26 @@ namespace ICPDAS
                 DOValue = new byte[(DO + 7) >> 3]; DOPwrOnEnable = new byte[DO];
                 DOSafetyEnable = new byte[(DO + 7) >> 3]; DOSafetyValue = new byte[(DO + 7) >> 3]; DOOutputInverse = 0;
                 AIType = Fill(new byte[AI], AITypes.Length > 0 ? AITypes[0] : (byte)0);
-                AIChEnable = Fill(new byte[(AI + 7) >> 3], 0xFF); AIResolution = Fill(new byte[AI], 16);
+                AIChEnable = AllOn(AI); AIResolution = Fill(new byte[AI], 16);
                 AISampleRate = new uint[AI]; for (int i = 0; i < AI; i++) AISampleRate[i] = 10;
                 AIFilterRejection = 0; AIWireDetect = 0; AICJCEnable = 1; AICJCOffset = 0; AIChCJCOffset = new float[AI];
                 HiAlarmEnable = LoAlarmEnable = HiAlarmMode = LoAlarmMode = HiAlarmStatus = LoAlarmStatus = 0;
                 HiAlarmLimit = new float[AI]; LoAlarmLimit = new float[AI];
                 AOType = Fill(new byte[AO], AOTypes.Length > 0 ? AOTypes[2 % AOTypes.Length] : (byte)0);
-                AOChEnable = Fill(new byte[(AO + 7) >> 3], 0xFF); AOResolution = Fill(new byte[AO], 16);
+                AOChEnable = AllOn(AO); AOResolution = Fill(new byte[AO], 16);
                 AOPwrOnEnable = new byte[AO]; AOSafetyEnable = new byte[(AO + 7) >> 3]; AOSlewRate = new byte[AO];
                 AOValue = new float[AO]; AOPwrOnValue = new float[AO]; AOSafetyValue = new float[AO];
                 for (int i = 0; i < AO; i++) AOValue[i] = Ranges[AOType[i]][0];
                 PIType = Fill(new byte[PI], PITypes.Length > 0 ? PITypes[0] : (byte)0);
                 PITrigMode = new byte[PI]; PIIsolated = new byte[(PI + 7) >> 3]; PILPFEnable = new byte[(PI + 7) >> 3];
                 PILPFWidth = new ushort[PI];
+            }
+
+            static byte[] AllOn(int channels)
+            {
+                byte[] bits = new byte[(channels + 7) >> 3];
+                for (int i = 0; i < channels; i++) SetBit(bits, i, true);
+                return bits;
             }
 
             static byte[] Fill(byte[] arr, byte value)

@@ -2203,11 +2203,11 @@ namespace USB_2000_Utility
                     {
                         if (i_bEnable)
                         {
-                            m_byAOChEnable[i >> 3] |= Convert.ToByte((0x01 << (i & 0xFF)) & 0xFF);
+                            m_byAOChEnable[i >> 3] |= Convert.ToByte((0x01 << (i & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAOChEnable[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0xFF))) & 0xFF);
+                            m_byAOChEnable[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0x07))) & 0xFF);
                         }
                     }
                     if ((iRes = m_UsbIO.AO_SetChEnable(m_byAOChEnable)) != 0)
@@ -2223,11 +2223,11 @@ namespace USB_2000_Utility
                     {
                         if (i_bEnable) //“使能”为真
                         {
-                            m_byAOChEnable[AOCtl.AODataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                            m_byAOChEnable[AOCtl.AODataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAOChEnable[AOCtl.AODataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0xFF))) & 0xFF);
+                            m_byAOChEnable[AOCtl.AODataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0x07))) & 0xFF);
                         }
                     }
 
@@ -2390,11 +2390,11 @@ namespace USB_2000_Utility
                         //如果此时安全模式启动
                         if (bySafeEnable == 1)
                         {
-                            m_byAOSafetyMode[i >> 3] |= Convert.ToByte((0x01 << (i & 0xFF)) & 0xFF);
+                            m_byAOSafetyMode[i >> 3] |= Convert.ToByte((0x01 << (i & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAOSafetyMode[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0xFF))) & 0xFF);
+                            m_byAOSafetyMode[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0x07))) & 0xFF);
                         }
 
                         //为模拟量数组 m_fAOSafetyValue 赋值
@@ -2426,11 +2426,11 @@ namespace USB_2000_Utility
                         //为传送模拟量输出安全模式参数赋值
                         if (bySafeEnable == 1)
                         {
-                            m_byAOSafetyMode[AOCtl.AODataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                            m_byAOSafetyMode[AOCtl.AODataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAOSafetyMode[AOCtl.AODataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0xFF))) & 0xFF);
+                            m_byAOSafetyMode[AOCtl.AODataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOCtl.AODataListView.SelectedIndices[i] & 0x07))) & 0xFF);
                         }
                     }
                     //为安全数组赋值
@@ -2462,7 +2462,7 @@ namespace USB_2000_Utility
                 else
                 {
                     //刷新所选通道的SafetyMode和SafetyValue的值
-                    AOSettingCtl.RefreshSafetyMode((byte)((m_byAOSafetyMode[AOCtl.AODataListView.SelectedIndices[0] >> 3] >> AOCtl.AODataListView.SelectedIndices[0]) & 0x01));
+                    AOSettingCtl.RefreshSafetyMode((byte)((m_byAOSafetyMode[AOCtl.AODataListView.SelectedIndices[0] >> 3] >> (AOCtl.AODataListView.SelectedIndices[0] & 0x07)) & 0x01));
                     AOSettingCtl.RefreshSafetyValue(m_fAOSafetyValue[AOCtl.AODataListView.SelectedIndices[0]]);
                 }
             }
@@ -3422,12 +3422,12 @@ namespace USB_2000_Utility
                     ControlComponent.AOSettingControl AOSettingCtl = (ControlComponent.AOSettingControl)IOPage.SettingControl;
                     //刷新所选通道的AO类型码
                     AOSettingCtl.RefreshType(m_byAOChTypeCode[idxSel]);
-                    AOSettingCtl.RefreshChEnable(((m_byAOChEnable[idxSel >> 3] >> (Convert.ToByte(idxSel & 0xFF))) & 1) > 0);
+                    AOSettingCtl.RefreshChEnable(((m_byAOChEnable[idxSel >> 3] >> (Convert.ToByte(idxSel & 0x07))) & 1) > 0);
                     // As in the AO enable handler, only the first enable byte is passed to the
                     // output control.
                     AOCtl.AOControl_UserControlEnable(m_byAOChEnable[0]);
                     AOSettingCtl.RefreshPowerOnMode(m_byAOPwrOnMode[idxSel]);
-                    AOSettingCtl.RefreshSafetyMode((byte)((m_byAOSafetyMode[idxSel >> 3] >> (idxSel)) & 1));
+                    AOSettingCtl.RefreshSafetyMode((byte)((m_byAOSafetyMode[idxSel >> 3] >> (idxSel & 0x07)) & 1));
                     AOSettingCtl.RefreshPowerOnValue(m_fAOPwrOnValue[idxSel]);
                     AOSettingCtl.RefreshSafetyValue(m_fAOSafetyValue[idxSel]);
                     AOSettingCtl.RefreshSlewRate(m_byAOSlewRate[idxSel]);
