@@ -2802,11 +2802,11 @@ namespace USB_2000_Utility
                         //为低通滤波器使能赋值
                         if (bEnableLPF)
                         {
-                            m_byPILPFEnable[i >> 3] |= Convert.ToByte((0x01 << (i & 0xFF)) & 0xFF);
+                            m_byPILPFEnable[i >> 3] |= Convert.ToByte((0x01 << (i & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byPILPFEnable[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0xFF))) & 0xFF);
+                            m_byPILPFEnable[i >> 3] &= Convert.ToByte((~(0x01 << (i & 0x07))) & 0xFF);
                         }
                     }
 
@@ -2835,11 +2835,11 @@ namespace USB_2000_Utility
 
                         if (bEnableLPF)
                         {
-                            m_byPILPFEnable[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (PIPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                            m_byPILPFEnable[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (PIPage.DataListView.SelectedIndices[i] & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byPILPFEnable[PIPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (PIPage.DataListView.SelectedIndices[i] & 0xFF))) & 0xFF);
+                            m_byPILPFEnable[PIPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (PIPage.DataListView.SelectedIndices[i] & 0x07))) & 0xFF);
                         }
                         // Partner channel of the selected one: an odd index pairs with the index
                         // below and an even index with the one above. For example, 5 pairs with 4
@@ -2869,11 +2869,11 @@ namespace USB_2000_Utility
                             if (bEnableLPF)
                             {
                                 //低通滤波器的使能使得通道根据类型码分类器所选择的通道
-                                m_byPILPFEnable[byfenzi >> 3] |= Convert.ToByte((0x01 << (byfenzi & 0xFF)) & 0xFF);
+                                m_byPILPFEnable[byfenzi >> 3] |= Convert.ToByte((0x01 << (byfenzi & 0x07)) & 0xFF);
                             }
                             else
                             {
-                                m_byPILPFEnable[byfenzi >> 3] &= Convert.ToByte((~(0x01 << (byfenzi & 0xFF))) & 0xFF);
+                                m_byPILPFEnable[byfenzi >> 3] &= Convert.ToByte((~(0x01 << (byfenzi & 0x07))) & 0xFF);
                             }
                         }
                     }
@@ -2899,7 +2899,7 @@ namespace USB_2000_Utility
                 if (!bRes)
                 {
                     // After a failure the first selected channel's filter setting is shown again.
-                    PICtl.RefreshLPF(Convert.ToBoolean((m_byPILPFEnable[PIPage.DataListView.SelectedIndices[0] >> 3]>> PIPage.DataListView.SelectedIndices[0]) & 0x01), m_usPILPFWidth[PIPage.DataListView.SelectedIndices[0]]);
+                    PICtl.RefreshLPF(Convert.ToBoolean((m_byPILPFEnable[PIPage.DataListView.SelectedIndices[0] >> 3]>> (PIPage.DataListView.SelectedIndices[0] & 0x07)) & 0x01), m_usPILPFWidth[PIPage.DataListView.SelectedIndices[0]]);
                 }
             }
 
@@ -3167,11 +3167,11 @@ namespace USB_2000_Utility
                         //根据选择设置或清除隔离标志
                         if (byChIsolated == 0)
                         {
-                            m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (PIPage.DataListView.SelectedIndices[i] & 0xFF))) & 0xFF);
+                            m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (PIPage.DataListView.SelectedIndices[i] & 0x07))) & 0xFF);
                         }
                         else
                         {
-                            m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (PIPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                            m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (PIPage.DataListView.SelectedIndices[i] & 0x07)) & 0xFF);
                         }
                         //如果选择的类型码为类型码一二三
                         if (m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x56 || m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x54 || m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x55)
@@ -3184,11 +3184,11 @@ namespace USB_2000_Utility
                                 {
                                     // The partner's isolation bit follows the selected channel:
                                     // n+1 for an even channel, n-1 for an odd one.
-                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] + 1) >> 3] &= Convert.ToByte((~(0x01 << ((PIPage.DataListView.SelectedIndices[i] + 1) & 0xFF))) & 0xFF);
+                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] + 1) >> 3] &= Convert.ToByte((~(0x01 << ((PIPage.DataListView.SelectedIndices[i] + 1) & 0x07))) & 0xFF);
                                 }
                                 else
                                 {
-                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] + 1) >> 3] |= Convert.ToByte((0x01 << ((PIPage.DataListView.SelectedIndices[i] + 1) & 0xFF)) & 0xFF);
+                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] + 1) >> 3] |= Convert.ToByte((0x01 << ((PIPage.DataListView.SelectedIndices[i] + 1) & 0x07)) & 0xFF);
                                 }
                             }
                             else//奇数通道
@@ -3196,11 +3196,11 @@ namespace USB_2000_Utility
                                 //分解项为前一个偶数通道
                                 if (byChIsolated == 0)
                                 {
-                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] - 1) >> 3] &= Convert.ToByte((~(0x01 << ((PIPage.DataListView.SelectedIndices[i] - 1) & 0xFF))) & 0xFF);
+                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] - 1) >> 3] &= Convert.ToByte((~(0x01 << ((PIPage.DataListView.SelectedIndices[i] - 1) & 0x07))) & 0xFF);
                                 }
                                 else
                                 {
-                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] - 1) >> 3] |= Convert.ToByte((0x01 << ((PIPage.DataListView.SelectedIndices[i] - 1) & 0xFF)) & 0xFF);
+                                    m_byPIChIsolatedFlag[(PIPage.DataListView.SelectedIndices[i] - 1) >> 3] |= Convert.ToByte((0x01 << ((PIPage.DataListView.SelectedIndices[i] - 1) & 0x07)) & 0xFF);
                                 }
                             }
                         }
@@ -3217,7 +3217,7 @@ namespace USB_2000_Utility
                 }
                 if (!bRes)
                 {
-                    byte byChIso = (byte)(((byte)(m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[0] >> 3] >> PIPage.DataListView.SelectedIndices[0])) & 0x01);
+                    byte byChIso = (byte)(((byte)(m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[0] >> 3] >> (PIPage.DataListView.SelectedIndices[0] & 0x07))) & 0x01);
                     PICtl.RefreshChIsolatedFlag((int)byChIso);
                 }
             }
@@ -3275,7 +3275,7 @@ namespace USB_2000_Utility
 
                     for (int i = 0; i < PIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        ChMaskFlag[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte(0x01 << (PIPage.DataListView.SelectedIndices[i] % 8));
+                        ChMaskFlag[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte(0x01 << (PIPage.DataListView.SelectedIndices[i] & 0x07));
                         // For channels with code 0x56, 0x54 or 0x55 the partner's bit is added to
                         // the mask too, so both channels of the pair are cleared together.
                         if (m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x56 || m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x54 || m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x55)
@@ -3345,7 +3345,7 @@ namespace USB_2000_Utility
                     Array.Clear(ChMaskFlag, 0, ChMaskFlag.Length);
                     for (int i = 0; i < PIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        ChMaskFlag[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte(0x01 << (PIPage.DataListView.SelectedIndices[i] % 8));
+                        ChMaskFlag[PIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte(0x01 << (PIPage.DataListView.SelectedIndices[i] & 0x07));
                         // As in the status clear, a paired channel's partner is cleared along with
                         // it.
                         if (m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x56 || m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x54 || m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i]] == 0x55)
@@ -3497,8 +3497,8 @@ namespace USB_2000_Utility
                     ControlComponent.PISettingControl PISettingCtl = (ControlComponent.PISettingControl)IOPage.SettingControl;
                     // The filter-enable and isolation bits for the selected channel are read from
                     // byte idxSel >> 3.
-                    Boolean bLPF = (m_byPILPFEnable[idxSel >> 3] >> idxSel & 0x01) > 0;
-                    byte byChIso = (byte)(((byte)(m_byPIChIsolatedFlag[idxSel >> 3] >> idxSel)) & 0x01);
+                    Boolean bLPF = (m_byPILPFEnable[idxSel >> 3] >> (idxSel & 0x07) & 0x01) > 0;
+                    byte byChIso = (byte)(((byte)(m_byPIChIsolatedFlag[idxSel >> 3] >> (idxSel & 0x07))) & 0x01);
                     PISettingCtl.RefreshType(m_byPIChTypeCode[idxSel]);
                     PISettingCtl.RefreshTrigMode((int)m_byPITrigMode[idxSel]);
                     PISettingCtl.RefreshChIsolatedFlag((int)byChIso);
