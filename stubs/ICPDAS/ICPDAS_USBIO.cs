@@ -239,6 +239,14 @@ namespace ICPDAS
             }
         }
 
+        /// <summary>A channel or type count of the open module; it needs no I/O kind.</summary>
+        private int Count(out byte total, Func<SimModule, int> count)
+        {
+            SimModule m = m_module;
+            total = m == null ? (byte)0 : (byte)count(m);
+            return m == null ? ERR_NOT_OPEN : 0;
+        }
+
         private int Dev(Action<SimModule> body) { return Call(null, m => { body(m); return 0; }); }
         private int DIDo(Action<SimModule> body) { return Call(m => m.DI, m => { body(m); return 0; }); }
         private int DODo(Action<SimModule> body) { return Call(m => m.DO, m => { body(m); return 0; }); }
@@ -300,11 +308,11 @@ namespace ICPDAS
         public int SetUserDefinedBoardID(byte boardID) { return Dev(m => m.NextBoardID = boardID); }
         public int LoadDefault() { return Dev(m => m.LoadDefault()); }
 
-        public int GetDITotal(out byte total) { total = m_module == null ? (byte)0 : m_module.DI; return m_module == null ? ERR_NOT_OPEN : 0; }
-        public int GetDOTotal(out byte total) { total = m_module == null ? (byte)0 : m_module.DO; return m_module == null ? ERR_NOT_OPEN : 0; }
-        public int GetAITotal(out byte total) { total = m_module == null ? (byte)0 : m_module.AI; return m_module == null ? ERR_NOT_OPEN : 0; }
-        public int GetAOTotal(out byte total) { total = m_module == null ? (byte)0 : m_module.AO; return m_module == null ? ERR_NOT_OPEN : 0; }
-        public int GetPITotal(out byte total) { total = m_module == null ? (byte)0 : m_module.PI; return m_module == null ? ERR_NOT_OPEN : 0; }
+        public int GetDITotal(out byte total) { return Count(out total, m => m.DI); }
+        public int GetDOTotal(out byte total) { return Count(out total, m => m.DO); }
+        public int GetAITotal(out byte total) { return Count(out total, m => m.AI); }
+        public int GetAOTotal(out byte total) { return Count(out total, m => m.AO); }
+        public int GetPITotal(out byte total) { return Count(out total, m => m.PI); }
 
         #endregion
 
@@ -387,7 +395,7 @@ namespace ICPDAS
 
         #region AI
 
-        public int AI_GetTotalSupportType(out byte total) { total = m_module == null ? (byte)0 : (byte)m_module.AITypes.Length; return m_module == null ? ERR_NOT_OPEN : 0; }
+        public int AI_GetTotalSupportType(out byte total) { return Count(out total, m => m.AITypes.Length); }
         public int AI_GetSupportTypeCode(byte[] codes) { return AIDo(m => Copy(m.AITypes, codes)); }
         public int AI_GetTypeCode(byte[] codes) { return AIDo(m => Copy(m.AIType, codes)); }
 
@@ -521,7 +529,7 @@ namespace ICPDAS
 
         #region AO
 
-        public int AO_GetTotalSupportType(out byte total) { total = m_module == null ? (byte)0 : (byte)m_module.AOTypes.Length; return m_module == null ? ERR_NOT_OPEN : 0; }
+        public int AO_GetTotalSupportType(out byte total) { return Count(out total, m => m.AOTypes.Length); }
         public int AO_GetSupportTypeCode(byte[] codes) { return AODo(m => Copy(m.AOTypes, codes)); }
         public int AO_GetTypeCode(byte[] codes) { return AODo(m => Copy(m.AOType, codes)); }
 
@@ -574,7 +582,7 @@ namespace ICPDAS
 
         #region PI
 
-        public int PI_GetTotalSupportType(out byte total) { total = m_module == null ? (byte)0 : (byte)m_module.PITypes.Length; return m_module == null ? ERR_NOT_OPEN : 0; }
+        public int PI_GetTotalSupportType(out byte total) { return Count(out total, m => m.PITypes.Length); }
         public int PI_GetSupportTypeCode(byte[] codes) { return PIDo(m => Copy(m.PITypes, codes)); }
         public int PI_GetTypeCode(byte[] codes) { return PIDo(m => Copy(m.PIType, codes)); }
 
