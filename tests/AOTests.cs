@@ -15,9 +15,15 @@ namespace Tests
             page = UI.Tab(form, "Analog Output");
             ao = (AOControl)((DeviceIOPage)page.Controls[0]).IOControl;
             ao.AODataListView.SelectedItems.Clear();
-            foreach (int row in rows) ao.AODataListView.Items[row].Selected = true;
-            UI.Pump(50);
+            foreach (int row in rows) Pick(ao, row);
             return form;
+        }
+
+        /// <summary>Selects a row of the AO list (single selection), as a click on it does.</summary>
+        static void Pick(AOControl ao, int row)
+        {
+            ao.AODataListView.Items[row].Selected = true;
+            UI.Pump(50);
         }
 
         static string[] Row(AOControl ao, int row)
@@ -113,11 +119,9 @@ namespace Tests
             probe.AO_GetPowerOnValue(value);
             Assert.Equal(new byte[] { 0, 1 }, mode);
             Assert.Equal(new[] { 0f, 2.5f }, value);
-            ao.AODataListView.Items[0].Selected = true;
-            UI.Pump(50);
+            Pick(ao, 0);
             Assert.Equal(0, UI.Find<ComboBox>(page, "cbxPwrOnMode").SelectedIndex);
-            ao.AODataListView.Items[1].Selected = true;
-            UI.Pump(50);
+            Pick(ao, 1);
             Assert.Equal(1, UI.Find<ComboBox>(page, "cbxPwrOnMode").SelectedIndex);
             Assert.Equal("2.500", UI.Find<TextBox>(page, "txtPwrOnVal").Text);
             form.Close();
@@ -139,11 +143,9 @@ namespace Tests
             probe.AO_GetSafetyValue(value);
             Assert.Equal(0x02, enable[0]);
             Assert.Equal(new[] { 0f, 7.5f }, value);
-            ao.AODataListView.Items[0].Selected = true;
-            UI.Pump(50);
+            Pick(ao, 0);
             Assert.Equal(0, UI.Find<ComboBox>(page, "cbxSafetyMode").SelectedIndex);
-            ao.AODataListView.Items[1].Selected = true;
-            UI.Pump(50);
+            Pick(ao, 1);
             Assert.Equal(1, UI.Find<ComboBox>(page, "cbxSafetyMode").SelectedIndex);
             Assert.Equal("7.500", UI.Find<TextBox>(page, "txtSafetyVal").Text);
             form.Close();
@@ -161,11 +163,9 @@ namespace Tests
             var rate = new byte[2];
             probe.AO_GetSlewRate(rate);
             Assert.Equal(new byte[] { 3, 0 }, rate);
-            ao.AODataListView.Items[1].Selected = true;
-            UI.Pump(50);
+            Pick(ao, 1);
             Assert.Equal(0, UI.Find<ComboBox>(page, "cbxSlewRate").SelectedIndex);
-            ao.AODataListView.Items[0].Selected = true;
-            UI.Pump(50);
+            Pick(ao, 0);
             Assert.Equal(3, UI.Find<ComboBox>(page, "cbxSlewRate").SelectedIndex);
             form.Close();
             probe.LoadDefault();
