@@ -101,9 +101,11 @@ namespace Tests
         public void DeviceAndCJCSettings_0x40B_ReachModule_CJCTemperatureShows()
         {
             UI.Module(0x40B, 2).CJCValue = 23.5f;
+            UI.Module(0x40B, 2).AIFilterRejection = 5;
             var form = UI.Open(0x40B, 2);
             var probe = UI.Probe(0x40B, 2);
             var page = UI.Tab(form, "Analog Input");
+            UI.Click(page, "btnSetDeviceSetting");
             UI.Find<ComboBox>(page, "cbxFilterRejection").SelectedIndex = 1;
             UI.Find<ComboBox>(page, "cbxWireDetection").SelectedIndex = 1;
             UI.Click(page, "btnSetDeviceSetting");
@@ -146,6 +148,8 @@ namespace Tests
             var page = UI.Tab(form, "Analog Input");
             UI.Find<NumericUpDown>(page, "numPollInterval").Value = 100;
             UI.Select(page, List, 1);
+            UI.Find<TextBox>(page, "txtHiAlarmLimit").Text = "";
+            UI.Click(page, "btnSetAITypeAlarm");
             UI.Find<ComboBox>(page, "cbxTypeCode").SelectedItem = "0 ~ +20 mA";
             UI.Find<CheckBox>(page, "chbxHiAlarmEnable").Checked = true;
             UI.Find<ComboBox>(page, "cbxHiAlarmMode").SelectedIndex = 1;

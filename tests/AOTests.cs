@@ -42,6 +42,9 @@ namespace Tests
             slider.Value = 4;
             UI.Raise(slider, "OnScroll", System.EventArgs.Empty);
             UI.Raise(slider, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            InfoTests.TypeAO(form, 0, "-");
+            UI.Find<Panel>(ao, "panel1").Controls.OfType<TextBox>().Where(t => t.Enabled).ElementAt(1).Text = "";
+            UI.Raise(slider, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             var values = new float[2];
             probe.AO_ReadExpValue(values);
             Assert.Equal(new[] { 6.5f, 4f }, values);
@@ -112,6 +115,8 @@ namespace Tests
             var probe = UI.Probe(0x41A, 1);
             UI.Find<ComboBox>(page, "cbxPwrOnMode").SelectedIndex = 1;
             UI.Find<TextBox>(page, "txtPwrOnVal").Text = "2.5";
+            UI.Click(page, "btnPowOnSet");
+            UI.Find<TextBox>(page, "txtPwrOnVal").Text = "";
             UI.Click(page, "btnPowOnSet");
             var mode = new byte[2];
             var value = new float[2];

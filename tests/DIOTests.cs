@@ -23,6 +23,7 @@ namespace Tests
             var form = UI.Open(0x41A, 1);
             var page = UI.Tab(form, "Digital Input");
             UI.Find<NumericUpDown>(page, "numPollInterval").Value = 100;
+            ((DeviceIOPage)page.Controls[0]).UpdateDataListView(DeviceIOPage.IDX_COLUMN_VALUE, new[] { "1" });
             UI.Pump(400);
             var rows = DIRows(page);
             Assert.Equal(new[] { "True", "False", "True", "False" }, rows.Take(4).Select(r => r.SubItems[1].Text));
@@ -45,6 +46,8 @@ namespace Tests
             var probe = UI.Probe(0x41A, 1);
             var page = UI.Tab(form, "Digital Input");
             UI.Find<TextBox>(page, "txtFilterWidth").Text = "25";
+            UI.Click(page, "btnSetDFWidth");
+            UI.Find<TextBox>(page, "txtFilterWidth").Text = "70000";
             UI.Click(page, "btnSetDFWidth");
             UI.Find<CheckBox>(page, "chbxDIValueInverse").Checked = true;
             UI.Click(page, "btnSetDIInverse");
@@ -92,6 +95,11 @@ namespace Tests
             UI.Enter(hex, "C0");
             UI.Click(settings, "btnClrCnt");
             Assert.Equal(new uint[] { 10, 0, 12, 0, 14, 15, 0, 0 }, module.DICounter);
+            var percent = new KeyPressEventArgs('%');
+            UI.Raise(hex, "OnKeyPress", percent);
+            Assert.True(percent.Handled);
+            UI.Enter(hex, "");
+            Assert.Equal("00", hex.Text);
             form.Close();
             Array.Clear(module.DICounter, 0, 8);
         }
@@ -107,6 +115,14 @@ namespace Tests
             var outputs = new byte[8];
             probe.DO_ReadValue(outputs);
             Assert.Equal(new byte[] { 0, 0x20, 0, 0, 0, 0xA5, 0, 0 }, outputs);
+            var box = UI.Tagged<TextBox>(dio, 5);
+            var dot = new KeyPressEventArgs('.');
+            UI.Raise(box, "OnKeyPress", dot);
+            Assert.True(dot.Handled);
+            box.Text = "";
+            UI.Raise(box, "OnLeave", EventArgs.Empty);
+            probe.DO_ReadValue(outputs);
+            Assert.Equal(new byte[] { 0, 0x20, 0, 0, 0, 0, 0, 0 }, outputs);
 
             probe.DO_WriteValue(new byte[] { 1, 2, 3, 4, 5, 6, 7, 0x80 });
             UI.Click(dio, "btnReadBack");
@@ -170,6 +186,15 @@ namespace Tests
             Assert.Equal(new byte[] { 0, 0x02, 0, 0, 0, 0, 0, 0 }, enable);
             Assert.Equal(0x80, value[7]);
             Assert.Equal(1u, inverse);
+            var apostrophe = new KeyPressEventArgs('\'');
+            UI.Raise(UI.Tagged<TextBox>(pwrOn, 0), "OnKeyPress", apostrophe);
+            Assert.True(apostrophe.Handled);
+            foreach (var box in new[] { UI.Tagged<TextBox>(pwrOn, 0), UI.Tagged<TextBox>(safetyEnable, 0), UI.Tagged<TextBox>(safetyValue, 0) })
+            {
+                box.Text = "";
+                UI.Raise(box, "OnLeave", EventArgs.Empty);
+                Assert.Equal("00", box.Text);
+            }
 
             probe.DO_SetSafetyEnable(new byte[] { 0, 0, 0, 0x44, 0, 0, 0, 0 });
             UI.Tab(form, "Information");

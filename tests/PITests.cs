@@ -86,9 +86,12 @@ namespace Tests
         [Fact]
         public void TriggerIsolationAndFilter_ReachModule_AndShowAgainOnRowSelect()
         {
+            UI.Module(0x454, 16).PITrigMode[0] = 3;
             var form = UI.Open(0x454, 16);
             var probe = UI.Probe(0x454, 16);
             var page = UI.Tab(form, "Pulse Input");
+            UI.Select(page, List, 0);
+            UI.Click(page, "btnSetTriMode");
             UI.Select(page, List, 12);
             UI.Find<ComboBox>(page, "cbxTrigMode").SelectedIndex = 2;
             UI.Click(page, "btnSetTriMode");
@@ -109,6 +112,7 @@ namespace Tests
             probe.PI_GetLPFilterEnable(lpf);
             probe.PI_GetLPFilterWidth(width);
             Assert.Equal(new[] { 12 }, Enumerable.Range(0, 16).Where(i => trig[i] == 2));
+            Assert.Equal(3, trig[0]);
             Assert.Equal(new byte[] { 0, 0x02 }, iso);
             Assert.Equal(new byte[] { 0, 0x20 }, lpf);
             Assert.Equal(new[] { 13 }, Enumerable.Range(0, 16).Where(i => width[i] == 50));

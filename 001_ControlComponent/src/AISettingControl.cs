@@ -410,9 +410,8 @@ namespace ControlComponent
 
         public void RefreshChSelectString(int[] i_iSelCh)
         {
-            // With an empty array, the previous selection is kept. The builder then strips the
-            // last two characters from " (", which leaves an empty string, so the caption reads
-            // "Selected Channel)".
+            // With an empty array, the previous selection is kept and the caption reads
+            // "Selected Channel ()".
             if (i_iSelCh.Length > 0)
             {
                 this.m_byChSelected = (byte)i_iSelCh[0];
@@ -424,7 +423,8 @@ namespace ControlComponent
             }
             // This removes the trailing ", ". For example, with {0, 2} the string " (0, 2, "
             // becomes " (0, 2" and then " (0, 2)".
-            str = str.Substring(0, str.Length - 2);
+            if (i_iSelCh.Length > 0)
+                str = str.Substring(0, str.Length - 2);
             str = str + ")";
             this.lbCh.Text = this.m_byChSelected.ToString();
             this.gbxSelCh.Text = "Selected Channel" + str;
@@ -470,20 +470,20 @@ namespace ControlComponent
 
         private void btnSetType_Click(object sender, System.EventArgs e)
         {
-            if (this.SetTypeClick != null)
+            // If no type is selected, SelectedIndex is -1 and nothing is sent.
+            if (this.SetTypeClick != null && this.cbxTypeCode.SelectedIndex >= 0)
             {
-                // If no type is selected, SelectedIndex is -1 and this lookup throws
-                // IndexOutOfRangeException.
                 this.SetTypeClick(this.chbxSetAll.Checked, this.m_bySupportTypeCode[this.cbxTypeCode.SelectedIndex]);
             }
         }
 
         private void btnSetDeviceSetting_Click(object sender, System.EventArgs e)
         {
-            if (this.DeviceSettingClick != null)
+            // With no selection in one of the lists (index -1) nothing is sent.
+            if (this.DeviceSettingClick != null && this.cbxDataFormat.SelectedIndex >= 0 && this.cbxFilterRejection.SelectedIndex >= 0 && this.cbxWireDetection.SelectedIndex >= 0)
             {
                 // The selected indexes are sent as the raw codes, so item order must match the
-                // device encoding. With no selection, Convert.ToByte(-1) throws OverflowException.
+                // device encoding.
                 this.DeviceSettingClick(System.Convert.ToByte(this.cbxDataFormat.SelectedIndex), System.Convert.ToByte(this.cbxFilterRejection.SelectedIndex), System.Convert.ToByte(this.cbxWireDetection.SelectedIndex));
             }
         }
@@ -544,7 +544,10 @@ namespace ControlComponent
 
         private void btnSetAITypeAlarm_Click(object sender, System.EventArgs e)
         {
-            if (this.SetTypeAlarmClick != null)
+            // The limits are parsed with the current culture. Empty or non-numeric limits, or
+            // no type selected, send nothing to the device.
+            float fHiLimit, fLoLimit;
+            if (this.SetTypeAlarmClick != null && float.TryParse(this.txtHiAlarmLimit.Text, out fHiLimit) && float.TryParse(this.txtLoAlarmLimit.Text, out fLoLimit) && this.cbxTypeCode.SelectedIndex >= 0)
             {
                 if (this.chbxHiAlarmEnable.Checked)
                 {
@@ -555,10 +558,7 @@ namespace ControlComponent
                     this.m_byHiAlarmEnBits[(int)this.m_byChSelected] = 0;
                 }
                 this.m_byHiAlarmMdBits[(int)this.m_byChSelected] = (byte)this.cbxHiAlarmMode.SelectedIndex;
-                // Convert.ToSingle parses using the current culture. Empty or non-numeric text
-                // throws FormatException before the event is raised, so nothing is sent to the
-                // device.
-                this.m_fHiAlarmLimit[(int)this.m_byChSelected] = System.Convert.ToSingle(this.txtHiAlarmLimit.Text);
+                this.m_fHiAlarmLimit[(int)this.m_byChSelected] = fHiLimit;
                 if (this.chbxLoAlarmEnable.Checked)
                 {
                     this.m_byLoAlarmEnBits[(int)this.m_byChSelected] = 1;
@@ -568,11 +568,9 @@ namespace ControlComponent
                     this.m_byLoAlarmEnBits[(int)this.m_byChSelected] = 0;
                 }
                 this.m_byLoAlarmMdBits[(int)this.m_byChSelected] = (byte)this.cbxLoAlarmMode.SelectedIndex;
-                this.m_fLoAlarmLimit[(int)this.m_byChSelected] = System.Convert.ToSingle(this.txtLoAlarmLimit.Text);
+                this.m_fLoAlarmLimit[(int)this.m_byChSelected] = fLoLimit;
                 // This needs RefreshTypeAlarm to have run first, because the per-channel arrays
-                // are only allocated there and stay null until then. The same index rule applies
-                // as in btnSetType_Click: with no type selected, SelectedIndex is -1 and the
-                // lookup throws.
+                // are only allocated there and stay null until then.
                 this.m_byAITypeCode[(int)this.m_byChSelected] = this.m_bySupportTypeCode[this.cbxTypeCode.SelectedIndex];
                 // Only the selected channel's values are sent. The chbxSetAll flag tells the host
                 // whether to apply them to every channel.

@@ -430,11 +430,12 @@ namespace ControlComponent
             }
             TextBox Sender = (TextBox)sender;
 
-            // Enter sends the typed value for the channel in Tag. Convert.ToSingle throws on text
-            // such as "", "-" or "." The call also throws if no handler is attached to WriteAO.
-            if (e.KeyChar == '\r')
+            // Enter sends the typed value for the channel in Tag. Text that is not a number, such
+            // as "", "-" or ".", sends nothing, and neither does a control with no WriteAO handler.
+            float fValue;
+            if (e.KeyChar == '\r' && WriteAO != null && float.TryParse(Sender.Text, out fValue))
             {
-                WriteAO(Convert.ToByte(Sender.Tag), Convert.ToSingle(Sender.Text));                
+                WriteAO(Convert.ToByte(Sender.Tag), fValue);                
             }
             
         }
@@ -454,8 +455,11 @@ namespace ControlComponent
             TrackBar Sender = (TrackBar)sender;
             int iChannel = Convert.ToInt32(Sender.Tag);
             // Mouse release sends whatever the value box now shows, which is the slider position
-            // converted by the scroll handler.
-            WriteAO((byte)(iChannel & 0xFF), Convert.ToSingle(txtChExpVal[iChannel].Text));
+            // converted by the scroll handler. As with Enter, text that is not a number sends
+            // nothing.
+            float fValue;
+            if (WriteAO != null && float.TryParse(txtChExpVal[iChannel].Text, out fValue))
+                WriteAO((byte)(iChannel & 0xFF), fValue);
         }
 
         private void AOControl_TrackBarScroll(object sender, EventArgs e)

@@ -136,9 +136,9 @@ namespace ControlComponent
             for (int i = 0; i < i_iSelCh.Length; i++)
                 szSelChannel += i_iSelCh[i].ToString() + ", ";
             // Removes the trailing ", " left after the last item, so (1, 3) gives " (1, 3)". With
-            // an empty array the string is only " (", and Substring(0, 0) turns it into "" before
-            // ")" is appended, so the title ends in ")".
-            szSelChannel = szSelChannel.Substring(0, szSelChannel.Length - 2);
+            // an empty array there is nothing to remove, and the title ends in " ()".
+            if (i_iSelCh.Length > 0)
+                szSelChannel = szSelChannel.Substring(0, szSelChannel.Length - 2);
             szSelChannel += ")";
             gbxSelCh.Text = GBXChString + szSelChannel;
         }
@@ -157,28 +157,30 @@ namespace ControlComponent
 
         private void btnPowOnSet_Click(object sender, EventArgs e)
         {
-            if (SetPwrOnClick != null)
+            // The value is parsed with the current culture. Text it cannot read, such as an empty
+            // box, sends nothing.
+            float fPwrOnVal;
+            if (SetPwrOnClick != null && float.TryParse(txtPwrOnVal.Text, out fPwrOnVal))
             { 
                 if (m_byAOChannel == 2)
                 {
-                    // Convert.ToSingle parses with the current culture and throws FormatException
-                    // on text it cannot read, such as an empty box. Nothing here catches it.
-                    SetPwrOnClick(chbxSetAll.Checked, Convert.ToByte(cbxPwrOnMode.SelectedIndex), Convert.ToSingle(txtPwrOnVal.Text));
+                    SetPwrOnClick(chbxSetAll.Checked, Convert.ToByte(cbxPwrOnMode.SelectedIndex), fPwrOnVal);
                 }
                 else
                 {
                     // Channels other than 2 always report power-on mode 0, because their mode
                     // combo is disabled by RefreshPowerOnMode.
-                    SetPwrOnClick(chbxSetAll.Checked, 0, Convert.ToSingle(txtPwrOnVal.Text));
+                    SetPwrOnClick(chbxSetAll.Checked, 0, fPwrOnVal);
                 }
             }
         }
 
         private void btnSafetySet_Click(object sender, EventArgs e)
         {
-            if (SetSafetyClick != null)
+            float fSafetyVal;
+            if (SetSafetyClick != null && float.TryParse(txtSafetyVal.Text, out fSafetyVal))
             {
-                SetSafetyClick(chbxSetAll.Checked, Convert.ToByte(cbxSafetyMode.SelectedIndex), Convert.ToSingle(txtSafetyVal.Text));
+                SetSafetyClick(chbxSetAll.Checked, Convert.ToByte(cbxSafetyMode.SelectedIndex), fSafetyVal);
             }
         }
 

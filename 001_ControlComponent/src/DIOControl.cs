@@ -285,7 +285,8 @@ namespace ControlComponent
             TextBox txtVal = (TextBox)sender;
 
             // Only the first two characters are parsed. Together with MaxLength 2, this keeps the
-            // value within one byte.
+            // value within one byte. An empty box counts as "00".
+            if (txtVal.Text.Length == 0) txtVal.Text = "00";
             ushort byteVal = Convert.ToUInt16(txtVal.Text.Substring(0, Math.Min(2, txtVal.Text.Length)), 16);
             byte portIndex = (byte)(int)txtVal.Tag;
             RefreshPictureBox((byte)byteVal, portIndex, pcbPort[(int)txtVal.Tag]);
@@ -297,15 +298,14 @@ namespace ControlComponent
             char keyChar;
             //合理輸入限制
             keyChar = e.KeyChar;
-            // Setting Handled drops the character. Only hex digits, backspace and the three listed
-            // characters reach the box. Enter is dropped as well but still applies the value
-            // below.
-            e.Handled = !Uri.IsHexDigit(keyChar) && (keyChar != 0x08) && (keyChar != '%') && 
-                (keyChar != '\'') && (keyChar != '.');
+            // Setting Handled drops the character. Only hex digits and backspace reach the box.
+            // Enter is dropped as well but still applies the value below.
+            e.Handled = !Uri.IsHexDigit(keyChar) && (keyChar != 0x08);
 
             if (e.KeyChar == 0x0d)
             {
                 byte portIndex = (byte)(int)txtPortVal.Tag;                
+                if (txtPortVal.Text.Length == 0) txtPortVal.Text = "00";
                 ushort byteVal = Convert.ToUInt16(txtPortVal.Text.Substring(0, Math.Min(2, txtPortVal.Text.Length)), 16);
                 RefreshPictureBox((byte)byteVal, portIndex, pcbArray);
                 Handle_WriteDO();
@@ -360,7 +360,8 @@ namespace ControlComponent
                     // returns the state from before the latest write.
                     m_byPreDIOPortVal[i] = m_byDIOPortVal[i];
                     // Every byte is parsed again from its text box, so WriteDO always receives all
-                    // bytes, not only the one that was edited.
+                    // bytes, not only the one that was edited. An empty box counts as "00".
+                    if (txtPortVal[i].Text.Length == 0) txtPortVal[i].Text = "00";
                     m_byDIOPortVal[i] = byPortVal[i] = Convert.ToByte(txtPortVal[i].Text, 16);
                    
                 }

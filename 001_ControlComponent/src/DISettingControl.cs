@@ -137,14 +137,19 @@ namespace ControlComponent
 
         private void HandleCntClrTxt_Leave(TextBox txtCntClrPort, CheckBox[] chbxArray)
         {
+            // An empty box counts as "00".
+            if (txtCntClrPort.Text.Length == 0) txtCntClrPort.Text = "00";
             int num = System.Convert.ToInt32(txtCntClrPort.Text, 16);
             // MaxLength 2 keeps the parsed value at 0xFF or less, which fits in a byte.
             m_byCntClr[(int)txtCntClrPort.Tag] = Convert.ToByte(num);
             for (int i = 0; i < 8; i++)
             {
-                // Bits beyond the channel count are left untouched.
+                // Bits beyond the channel count are dropped from the mask.
                 if (!((int)txtCntClrPort.Tag * 8 + i < m_byDIChannel))
+                {
+                    m_byCntClr[(int)txtCntClrPort.Tag] &= (byte)((1 << i) - 1);
                     break;
+                }
                 // Switch check event
                 chbxArray[i].CheckedChanged -= new EventHandler(ChbxCntClr_CheckedChanged);
                 if (((num >> i) & 1) == 1)
@@ -167,7 +172,7 @@ namespace ControlComponent
 
             // Setting Handled drops the key. Hex digits and backspace pass. Enter is dropped but
             // still applies the value below.
-            e.Handled = (!Uri.IsHexDigit(chs) && chs != '\b' && chs != '\'' && chs != '%' && chs != '.');
+            e.Handled = (!Uri.IsHexDigit(chs) && chs != '\b');
             if (e.KeyChar == '\r')
             {
                 TextBox txtCntClrPort = (TextBox)sender;
@@ -233,25 +238,27 @@ namespace ControlComponent
                     }
                     CntClrClick(byCntClr);
                 }
+            }
 
-                //Clear all of check bits
-                for (int i = 0; i < m_byDIChannel; i++)
-                {
-                    // The handler is unhooked so that clearing a box does not rebuild the mask
-                    // while the loop is resetting it.
-                    chbxCntClrBits[i >> 3][i & 7].CheckedChanged -= new EventHandler(ChbxCntClr_CheckedChanged);
-                    chbxCntClrBits[i >> 3][i & 7].Checked = false;
-                    chbxCntClrBits[i >> 3][i & 7].CheckedChanged += new EventHandler(ChbxCntClr_CheckedChanged);
-                    txtCntClrPort[i >> 3].Text = "00";
-                    m_byCntClr[i >> 3] = 0x00;
-                }
+            //Clear all of check bits
+            for (int i = 0; i < m_byDIChannel; i++)
+            {
+                // The handler is unhooked so that clearing a box does not rebuild the mask
+                // while the loop is resetting it.
+                chbxCntClrBits[i >> 3][i & 7].CheckedChanged -= new EventHandler(ChbxCntClr_CheckedChanged);
+                chbxCntClrBits[i >> 3][i & 7].Checked = false;
+                chbxCntClrBits[i >> 3][i & 7].CheckedChanged += new EventHandler(ChbxCntClr_CheckedChanged);
+                txtCntClrPort[i >> 3].Text = "00";
+                m_byCntClr[i >> 3] = 0x00;
             }
         }
         
         private void btnSetDFWidth_Click(object sender, EventArgs e)
         {
-            if (null != SetDigitalFilterWidthClick)
-                SetDigitalFilterWidthClick(Convert.ToUInt16(txtFilterWidth.Text));
+            // Text that is empty, not a number or above 65535 sends nothing.
+            ushort wFilterWidth;
+            if (null != SetDigitalFilterWidthClick && ushort.TryParse(txtFilterWidth.Text, out wFilterWidth))
+                SetDigitalFilterWidthClick(wFilterWidth);
         }
 
         private void btnSetDIInverse_Click(object sender, EventArgs e)

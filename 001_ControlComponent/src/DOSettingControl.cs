@@ -290,12 +290,12 @@ namespace ControlComponent
         }
 
         /// <summary>
-        /// Parses the hex box and pushes each bit into its checkbox and into m_byPwrOnSetting. The
-        /// text must be valid hex: Convert.ToInt32 throws on an empty box. The method returns at
-        /// the first bit with no channel.
+        /// Parses the hex box and pushes each bit into its checkbox and into m_byPwrOnSetting. An
+        /// empty box counts as "00". The method returns at the first bit with no channel.
         /// </summary>
         private void HandlePwrOnTxt_Leave(TextBox txtPwrOnPort, CheckBox[] chbxArray)
         {
+            if (txtPwrOnPort.Text.Length == 0) txtPwrOnPort.Text = "00";
             int nHexTmp = Convert.ToInt32(txtPwrOnPort.Text, 16);
 
             for (int nBit = 0; nBit < 8; nBit++)
@@ -330,9 +330,9 @@ namespace ControlComponent
         private void txtPwrOnPort_KeyPress(object sender, KeyPressEventArgs e)
         {
             char nAsicCode = e.KeyChar;
-            // Allows hex digits plus codes 8, 37, 39 and 46; every other key is swallowed. Enter
-            // is swallowed too, but it still applies the value through the branch below.
-            e.Handled = !(Uri.IsHexDigit(nAsicCode) || nAsicCode == 8 || nAsicCode == 37 || nAsicCode == 39 || nAsicCode == 46);
+            // Allows hex digits and backspace; every other key is swallowed. Enter is swallowed
+            // too, but it still applies the value through the branch below.
+            e.Handled = !(Uri.IsHexDigit(nAsicCode) || nAsicCode == 8);
             if (e.KeyChar == '\r')
             {
                 TextBox txtPort = (TextBox)sender;
@@ -389,14 +389,18 @@ namespace ControlComponent
 
         private void HandleSafetyEnableTxt_Leave(TextBox txtSafetyEnablePort, CheckBox[] chbxArray)
         {
+            if (txtSafetyEnablePort.Text.Length == 0) txtSafetyEnablePort.Text = "00";
             int nHexTmp = Convert.ToInt32(txtSafetyEnablePort.Text, 16);
-            // Stores the whole parsed byte before the channel check. Unlike the checkboxes, the
-            // bits above the last channel are kept as typed.
+            // Stores the whole parsed byte before the channel check, then drops the bits above
+            // the last channel, as the checkboxes do.
             m_bySafetyEnable[(int)txtSafetyEnablePort.Tag] = Convert.ToByte(nHexTmp);
             for (int nBit = 0; nBit < 8; nBit++)
             {
                 if (((int)txtSafetyEnablePort.Tag * 8 + nBit) >= m_byDOChannel)
+                {
+                    m_bySafetyEnable[(int)txtSafetyEnablePort.Tag] &= (byte)((1 << nBit) - 1);
                     return;
+                }
 
                 chbxArray[nBit].CheckedChanged -= ChbxSafetyEnable_CheckedChanged;
                 if (((nHexTmp >> nBit) & 0x01) == 1)
@@ -416,7 +420,7 @@ namespace ControlComponent
         private void txtSafetyEnablePort_KeyPress(object sender, KeyPressEventArgs e)
         {
             char nAsicCode = e.KeyChar;
-            e.Handled = !(Uri.IsHexDigit(nAsicCode) || nAsicCode == 8 || nAsicCode == 37 || nAsicCode == 39 || nAsicCode == 46);
+            e.Handled = !(Uri.IsHexDigit(nAsicCode) || nAsicCode == 8);
             if (e.KeyChar == '\r')
             {
                 TextBox txtPort = (TextBox)sender;
@@ -465,17 +469,21 @@ namespace ControlComponent
         }
 
         /// <summary>
-        /// Same as the safety-enable handler, but for safety values. The whole parsed byte is
-        /// stored even when bits are past the last channel.
+        /// Same as the safety-enable handler, but for safety values. Bits past the last channel
+        /// are dropped from the stored byte.
         /// </summary>
         private void HandleSafetyValueTxt_Leave(TextBox txtSafetyValuePort, CheckBox[] chbxArray)
         {
+            if (txtSafetyValuePort.Text.Length == 0) txtSafetyValuePort.Text = "00";
             int nHexTmp = Convert.ToInt32(txtSafetyValuePort.Text, 16);
             m_bySafetyValue[(int)txtSafetyValuePort.Tag] = Convert.ToByte(nHexTmp);
             for (int nBit = 0; nBit < 8; nBit++)
             {
                 if (((int)txtSafetyValuePort.Tag * 8 + nBit) >= m_byDOChannel)
+                {
+                    m_bySafetyValue[(int)txtSafetyValuePort.Tag] &= (byte)((1 << nBit) - 1);
                     return;
+                }
 
                 chbxArray[nBit].CheckedChanged -= ChbxSafetyValue_CheckedChanged;
                 if (((nHexTmp >> nBit) & 0x01) == 1)
@@ -495,7 +503,7 @@ namespace ControlComponent
         private void txtSafetyValuePort_KeyPress(object sender, KeyPressEventArgs e)
         {
             char nAsicCode = e.KeyChar;
-            e.Handled = !(Uri.IsHexDigit(nAsicCode) || nAsicCode == 8 || nAsicCode == 37 || nAsicCode == 39 || nAsicCode == 46);
+            e.Handled = !(Uri.IsHexDigit(nAsicCode) || nAsicCode == 8);
             if (e.KeyChar == '\r')
             {
                 TextBox txtPort = (TextBox)sender;

@@ -139,12 +139,16 @@ namespace ControlComponent
         }
 
         /// <summary>
-        /// UpdateDataListView is never assigned here and the columns are never set up, so the list
-        /// starts with no columns.
+        /// The IO control takes the list's place, but the list and UpdateDataListView are set up as
+        /// in the one-argument constructor.
         /// </summary>
         public DeviceIOPage(Control settingCtl, Control IOCtl, bool i_bVisiablePollingInterval, bool i_bVisiableHideCtlPanel, bool i_bVisiableHex)
         {
             InitializeComponent();
+
+            IsColumnWidthChanged = false;
+            SetListViewColumns(ref lvChOverview, DataAreaColumnNames);
+            UpdateDataListView = new DataListViewCallback(DataListView_ThreadUpdate);
 
             IOCtl.Dock = DockStyle.Fill;
             splitContainerIO.Panel2.Controls.Clear();

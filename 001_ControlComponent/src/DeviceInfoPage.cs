@@ -44,10 +44,8 @@ namespace ControlComponent
         public void SetSoftWDTTimeout(UInt32 i_uiWDTTimeout)
         {
             //Update gui
-            if (i_uiWDTTimeout != 0)
-            {
-                chbxEnableWDT.Checked = true;
-            }
+            // A timeout of 0 means the watchdog is off, so the box is cleared.
+            chbxEnableWDT.Checked = i_uiWDTTimeout != 0;
             // Values above 1800000 make the control throw. The ValueChanged handler raises 0 or
             // anything under 100 to 100.
             numSoftWDTTimeout.Value = Convert.ToDecimal(i_uiWDTTimeout);

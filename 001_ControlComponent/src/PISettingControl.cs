@@ -160,8 +160,10 @@ namespace ControlComponent
             for (int i = 0; i < i_iSelCh.Length; i++)
                 szAppendString += i_iSelCh[i].ToString() + ", ";
 
-            // Drops the trailing ", ", so {1, 3} gives "Selected Channel (1, 3)".
-            szAppendString = szAppendString.Substring(0, szAppendString.Length - 2);
+            // Drops the trailing ", ", so {1, 3} gives "Selected Channel (1, 3)". An empty array
+            // gives "Selected Channel ()".
+            if (i_iSelCh.Length > 0)
+                szAppendString = szAppendString.Substring(0, szAppendString.Length - 2);
             szAppendString += ")";
             gbxSelCh.Text = GBXChString + szAppendString;
         }
@@ -178,13 +180,14 @@ namespace ControlComponent
 
         private void btnSetType_Click(object sender, EventArgs e)
         {
-            if (SetTypeClick != null)
+            // With no item selected (index -1) nothing is sent.
+            if (SetTypeClick != null && cbxTypeCode.SelectedIndex >= 0)
                 SetTypeClick(chbxSetAll.Checked, m_bySupportTypeCode[cbxTypeCode.SelectedIndex]);
         }
 
         private void btnSetTriMode_Click(object sender, EventArgs e)
         {
-            if (SetTrigModeClick != null)
+            if (SetTrigModeClick != null && cbxTrigMode.SelectedIndex >= 0)
                 SetTrigModeClick(chbxSetAll.Checked, Convert.ToByte(cbxTrigMode.SelectedIndex));
         }
 
@@ -208,7 +211,7 @@ namespace ControlComponent
 
         private void btnSetChIsolatedFlag_Click(object sender, EventArgs e)
         {
-            if (SetChIsolatedFlagClick != null)
+            if (SetChIsolatedFlagClick != null && cbxChIsolated.SelectedIndex >= 0)
                 SetChIsolatedFlagClick(chbxSetAll.Checked, Convert.ToByte(cbxChIsolated.SelectedIndex));
         }
     }
