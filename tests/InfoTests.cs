@@ -20,6 +20,10 @@ namespace Tests
             uint timeout;
             probe.GetSoftWDTTimeout(out timeout);
             Assert.Equal(2500u, timeout);
+            UI.Find<ControlComponent.DeviceInfoPage>(form, "deviceInfoPage").SetSoftWDTTimeout(0);
+            UI.Click(form, "btnSetWDTTimeout");
+            probe.GetSoftWDTTimeout(out timeout);
+            Assert.Equal(0u, timeout);
 
             UI.Find<CheckBox>(form, "chbxEnableWDT").Checked = false;
             UI.Click(form, "btnSetWDTTimeout");
@@ -49,6 +53,18 @@ namespace Tests
             Thread.Sleep(800);
             probe.DO_ReadValue(outputs);
             Assert.Equal(0xF0, outputs[0]);
+
+            probe.DO_WriteValue(new byte[] { 0xFF });
+            var tree = new TreeView();
+            form = new USB_2000_Utility.FormUSBDevice(0x41A, 1, ref tree);
+            form.Show();
+            UI.Find<CheckBox>(form, "chbxEnableWDT").Checked = true;
+            UI.Find<NumericUpDown>(form, "numSoftWDTTimeout").Value = 300;
+            UI.Click(form, "btnSetWDTTimeout");
+            UI.Pump(1200);
+            probe.DO_ReadValue(outputs);
+            Assert.Equal(0xFF, outputs[0]);
+            form.Close();
             probe.LoadDefault();
         }
 

@@ -253,6 +253,13 @@ namespace USB_2000_Utility
                                 aChildNode.SelectedImageIndex = 1;
                                 aRootNode.Nodes.Add(aChildNode);
                                 break;
+                            // A module with no name here still gets its node, named by its ID, so
+                            // node indexes keep matching the device arrays.
+                            default: aChildNode = new TreeNode("0x" + m_usDID[i].ToString("X4") + " (Board: " + m_byBID[i].ToString() + ")");
+                                aChildNode.ImageIndex = 1;
+                                aChildNode.SelectedImageIndex = 1;
+                                aRootNode.Nodes.Add(aChildNode);
+                                break;
                             #endregion
 
                         }
@@ -284,6 +291,7 @@ namespace USB_2000_Utility
 			}
 			catch(System.Exception ex)
 			{
+				tvDeviceList.EndUpdate();
 				MessageBox.Show("An error occurs while opening USB IO Utility.\n"
 					+ " The error is: " + ex);
 			}
@@ -295,8 +303,8 @@ namespace USB_2000_Utility
             System.Version s_pVersion = s_pAssembly.GetName().Version;
             int nError_MajorVer = s_pVersion.Major;
             int nError_MinorVer = s_pVersion.Minor;
-            int nError_BuildNumber = s_pVersion.MajorRevision;
-            int nError_RevisionNumber = s_pVersion.MinorRevision;
+            int nError_BuildNumber = s_pVersion.Build;
+            int nError_RevisionNumber = s_pVersion.Revision;
             int nError_Build = s_pVersion.Build;
             int nError_Revision = s_pVersion.Revision;
 

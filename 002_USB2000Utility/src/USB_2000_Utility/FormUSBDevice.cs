@@ -375,7 +375,7 @@ namespace USB_2000_Utility
         private bool m_threadRun;
         /// <summary>
         /// Performance-counter counts per second, used as the divisor in GetTicks. It stays 0 when
-        /// the three-argument constructor is used or when the query throws.
+        /// the query throws in the two-argument constructor.
         /// </summary>
         private long m_systemFreq;
         /// <summary>
@@ -394,9 +394,9 @@ namespace USB_2000_Utility
         {
 
             // Designer controls must exist before anything below touches the form. Unlike the
-            // two-argument constructor, this one does not read the performance-counter frequency,
-            // and it keeps the designer height for every device.
+            // two-argument constructor, this one keeps the designer height for every device.
             InitializeComponent();
+            QueryPerformanceFrequency(out m_systemFreq);
             m_TypeCodeStringTable = new ICPDAS_TypeCodeString();
             m_usUsbDeviceID = i_usUsbDeviceID;
             m_byUsbBoardID = i_byUsbBoardID;
@@ -2676,7 +2676,7 @@ namespace USB_2000_Utility
 
             //创建一个DataLogPage的对象，给用户提供一个界面增加这些对象，并进行数据记录
             ControlComponent.DataLogPage DatalogPge = new ControlComponent.DataLogPage(Convert.ToInt32(m_byPITotalCh), 60000, 10000);
-            PIPage.Dock = DockStyle.Fill;
+            DatalogPge.Dock = DockStyle.Fill;
 
             //添加事件处理程序，启动开始执行
             DatalogPge.StartLogClick += new ControlComponent.DataLogPage.EventHandler_StartLogClick(DataLogPge_StartLogClick);
