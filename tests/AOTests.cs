@@ -43,7 +43,7 @@ namespace Tests
             UI.Raise(slider, "OnScroll", System.EventArgs.Empty);
             UI.Raise(slider, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             InfoTests.TypeAO(form, 0, "-");
-            UI.Find<Panel>(ao, "panel1").Controls.OfType<TextBox>().Where(t => t.Enabled).ElementAt(1).Text = "";
+            InfoTests.AOBox(ao, 1).Text = "";
             UI.Raise(slider, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             var values = new float[2];
             probe.AO_ReadExpValue(values);

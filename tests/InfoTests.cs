@@ -122,11 +122,17 @@ namespace Tests
             ICPDAS_USBIO.ScanDevice();
         }
 
-        /// <summary>Types a value into AO channel 0's box and presses Enter.</summary>
+        /// <summary>The value box of an AO channel.</summary>
+        internal static TextBox AOBox(Control root, int channel)
+        {
+            return UI.Find<Panel>(root, "panel1").Controls.OfType<TextBox>().Where(t => t.Enabled).ElementAt(channel);
+        }
+
+        /// <summary>Types a value into an AO channel's box and presses Enter.</summary>
         internal static void TypeAO(Form form, int channel, string text)
         {
             UI.Tab(form, "Analog Output");
-            UI.Enter(UI.Find<Panel>(form, "panel1").Controls.OfType<TextBox>().Where(t => t.Enabled).ElementAt(channel), text);
+            UI.Enter(AOBox(form, channel), text);
         }
 
         [Fact]
