@@ -846,7 +846,7 @@ namespace USB_2000_Utility
             int iRes;
 
             //获取当前选中的TabPage中的页面
-            ControlComponent.DeviceIOPage DOOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.DeviceIOPage DOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
 
             // Bit-packed buffer sized by the DO channel count: 16 channels need 2 bytes.
             byte[] byDOVal = new byte[(m_byDOTotalCh + 7) >> 3];
@@ -855,7 +855,7 @@ namespace USB_2000_Utility
             if ((iRes = m_UsbIO.DO_ReadValue(byDOVal)) == 0)
             {
                 //从函数参数获取数字量输入或输出对象（DIOControl类型）
-                ControlComponent.DIOControl DOControl = (ControlComponent.DIOControl)DOOPage.IOControl;
+                ControlComponent.DIOControl DOControl = (ControlComponent.DIOControl)DOPage.IOControl;
                 DOControl.RefreshDIOVal(byDOVal);
             }
             else
@@ -881,8 +881,8 @@ namespace USB_2000_Utility
                 // When the write fails, the check boxes already show the new pattern. The control
                 // is set back to the values it keeps as previous, so a failed write is not left
                 // looking applied.
-                ControlComponent.DeviceIOPage DOOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-                ControlComponent.DIOControl DOControl = (ControlComponent.DIOControl)DOOPage.IOControl;
+                ControlComponent.DeviceIOPage DOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+                ControlComponent.DIOControl DOControl = (ControlComponent.DIOControl)DOPage.IOControl;
                 PutMeesageToLog("Write DO failure", iRes);
                 DOControl.GerPreviousDIO(out byPreviousDO);
                 DOControl.RefreshDIOVal(byPreviousDO);
@@ -1219,8 +1219,8 @@ namespace USB_2000_Utility
         /// </summary>
         private void AISettingCtl_ClearHiAlarmClick(Boolean bSetAll)
         {
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
             Boolean bExecute = true;
 
             byte byClearHiFlagMaskLow = 0x00;
@@ -1231,7 +1231,7 @@ namespace USB_2000_Utility
             // middle of this change.
             timerRefreshValue.Stop();
 
-            if (AOPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
+            if (AIPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
             {
                 System.Windows.Forms.MessageBox.Show(
                     "Please select channel on the left side.",
@@ -1261,9 +1261,9 @@ namespace USB_2000_Utility
                 {
                     byClearHiFlagMaskLow = 0x00;
 
-                    for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
+                    for (int i = 0; i < AIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        byClearHiFlagMaskLow |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                        byClearHiFlagMaskLow |= Convert.ToByte((0x01 << (AIPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
                     }
 
                 }
@@ -1287,15 +1287,15 @@ namespace USB_2000_Utility
         /// </summary>
         private void AISettingCtl_ClearLoAlarmClick(Boolean bSetAll)
         {
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
             Boolean bExecute = true;
             byte byClearLoFlagMaskLow = 0x00;
 
 
             timerRefreshValue.Stop();
 
-            if (AOPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
+            if (AIPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
             {
                 System.Windows.Forms.MessageBox.Show(
                     "Please select channel on the left side.",
@@ -1323,9 +1323,9 @@ namespace USB_2000_Utility
                 else
                 {
                     byClearLoFlagMaskLow = 0x00;
-                    for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
+                    for (int i = 0; i < AIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        byClearLoFlagMaskLow |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
+                        byClearLoFlagMaskLow |= Convert.ToByte((0x01 << (AIPage.DataListView.SelectedIndices[i] & 0xFF)) & 0xFF);
                     }
                     
 
@@ -1349,8 +1349,8 @@ namespace USB_2000_Utility
         /// </summary>
         private void AISettingCtl_SetTypeAlarmClick(Boolean bSetAll, byte byAIType, byte byHiAlarmEnable, byte byLoAlarmEnable, byte byHiAlarmMode, byte byLoAlarmMode, float fHiAlarmLimit, float fLoAlarmLimit)
         {
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
             byte[] byTempHiEnable = new byte[m_byAITotalCh];
             byte[] byTempHiMode = new byte[m_byAITotalCh];
             byte[] byTempLoEnable = new byte[m_byAITotalCh];
@@ -1366,7 +1366,7 @@ namespace USB_2000_Utility
             float[] fTempLoAlarm = new float[m_byAITotalCh];
             timerRefreshValue.Stop();
 
-            if (AOPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
+            if (AIPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
             {
                 System.Windows.Forms.MessageBox.Show(
                     "Please select channel on the left side.",
@@ -1458,19 +1458,19 @@ namespace USB_2000_Utility
                     toBinary(m_byLoAlarmEnable, m_byAITotalCh, byTempLoEnable);
                     toBinary(m_byLoAlarmMode, m_byAITotalCh, byTempLoMode);
 
-                    for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
+                    for (int i = 0; i < AIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        byTempHiEnable[AOPage.DataListView.SelectedIndices[i]] = byHiAlarmEnable;
-                        byTempHiMode[AOPage.DataListView.SelectedIndices[i]] = byHiAlarmMode;
-                        m_fHiAlarmLimit[AOPage.DataListView.SelectedIndices[i]] = fHiAlarmLimit;
+                        byTempHiEnable[AIPage.DataListView.SelectedIndices[i]] = byHiAlarmEnable;
+                        byTempHiMode[AIPage.DataListView.SelectedIndices[i]] = byHiAlarmMode;
+                        m_fHiAlarmLimit[AIPage.DataListView.SelectedIndices[i]] = fHiAlarmLimit;
 
-                        byTempLoEnable[AOPage.DataListView.SelectedIndices[i]] = byLoAlarmEnable;
-                        byTempLoMode[AOPage.DataListView.SelectedIndices[i]] = byLoAlarmMode;
-                        m_fHiAlarmLimit[AOPage.DataListView.SelectedIndices[i]] = fHiAlarmLimit;
+                        byTempLoEnable[AIPage.DataListView.SelectedIndices[i]] = byLoAlarmEnable;
+                        byTempLoMode[AIPage.DataListView.SelectedIndices[i]] = byLoAlarmMode;
+                        m_fHiAlarmLimit[AIPage.DataListView.SelectedIndices[i]] = fHiAlarmLimit;
 
-                        m_fLoAlarmLimit[AOPage.DataListView.SelectedIndices[i]] = fLoAlarmLimit;
+                        m_fLoAlarmLimit[AIPage.DataListView.SelectedIndices[i]] = fLoAlarmLimit;
 
-                        m_byAIChTypeCode[AOPage.DataListView.SelectedIndices[i]] = byAIType;
+                        m_byAIChTypeCode[AIPage.DataListView.SelectedIndices[i]] = byAIType;
                     }
                     // BitToLong puts entry i at bit i. The cast to byte keeps channels 0 to 7,
                     // matching the single-byte masks the alarm calls take.
@@ -1533,7 +1533,7 @@ namespace USB_2000_Utility
             }
 
             // The type column is rebuilt for all channels from the codes read back.
-            AOPage.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE, szAITypeString);
+            AIPage.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE, szAITypeString);
 
 
             timerRefreshValue.Start();
@@ -1547,14 +1547,14 @@ namespace USB_2000_Utility
         private void AISettingCtl_SetChCJCOffsetClick(Boolean bSetAll, float fChCJCOffset)
         {
              //获取当前选中的TabPage中的页面及其设置控件
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
             Boolean bExecute = true;
             Boolean bRes = true;
 
             timerRefreshValue.Stop();
 
-            if (AOPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
+            if (AIPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
             {
                 System.Windows.Forms.MessageBox.Show(
                     "Please select channel on the left side.",
@@ -1589,9 +1589,9 @@ namespace USB_2000_Utility
                 }
                 else
                 {
-                    for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
+                    for (int i = 0; i < AIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        m_fAIChOffset[AOPage.DataListView.SelectedIndices[i]] = fChCJCOffset;
+                        m_fAIChOffset[AIPage.DataListView.SelectedIndices[i]] = fChCJCOffset;
                     }
                     if ((iRes = m_UsbIO.AI_SetChCJCOffset(m_fAIChOffset)) != 0)
                     {
@@ -1605,7 +1605,7 @@ namespace USB_2000_Utility
                 {
                     // This refresh reads SelectedIndices[0], so it needs at least one selected
                     // row.
-                    AICtl.RefreshChCJCEnable(true, m_fAIChOffset[AOPage.DataListView.SelectedIndices[0]]);
+                    AICtl.RefreshChCJCEnable(true, m_fAIChOffset[AIPage.DataListView.SelectedIndices[0]]);
                 }
             }
 
@@ -1620,14 +1620,14 @@ namespace USB_2000_Utility
         private void AISettingCtl_SetTypeClick(Boolean bSetAll, byte byTypeCode)
         {
             //获取当前选中的TabPage中的页面及其设置控件
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
             Boolean bExecute = true;
             Boolean bRes = true;
 
             timerRefreshValue.Stop();
 
-            if (AOPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
+            if (AIPage.DataListView.SelectedIndices.Count == 0 && !bSetAll)
             {
                 System.Windows.Forms.MessageBox.Show(
                     "Please select channel on the left side.",
@@ -1661,9 +1661,9 @@ namespace USB_2000_Utility
                 }
                 else
                 {
-                    for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
+                    for (int i = 0; i < AIPage.DataListView.SelectedIndices.Count; i++)
                     {
-                        m_byAIChTypeCode[AOPage.DataListView.SelectedIndices[i]] = byTypeCode;
+                        m_byAIChTypeCode[AIPage.DataListView.SelectedIndices[i]] = byTypeCode;
                     }
                     if ((iRes = m_UsbIO.AI_SetTypeCode(m_byAIChTypeCode)) != 0)
                     {
@@ -1677,7 +1677,7 @@ namespace USB_2000_Utility
                 {
                     // The type combo box is reset to the first selected channel's code only after
                     // a failed write. After success it already shows the chosen type.
-                    AICtl.RefreshType(m_byAIChTypeCode[AOPage.DataListView.SelectedIndices[0]]);
+                    AICtl.RefreshType(m_byAIChTypeCode[AIPage.DataListView.SelectedIndices[0]]);
 
                 }
                 // The type column is rebuilt for every channel, because set-all may have changed
@@ -1688,7 +1688,7 @@ namespace USB_2000_Utility
                     szAITypeString[i] = m_TypeCodeStringTable[m_byAIChTypeCode[i]];
                 }
 
-                AOPage.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE, szAITypeString);
+                AIPage.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE, szAITypeString);
             }
 
             timerRefreshValue.Start();
@@ -1702,12 +1702,12 @@ namespace USB_2000_Utility
         private void AISettingCtl_ChEnableSetting(Boolean i_bEnable, Boolean i_bSetAll)
         {
             //获取当前选中的TabPage中的页面
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
             Boolean bExecute = true;
 
             timerRefreshValue.Stop();
 
-            if (AOPage.DataListView.SelectedIndices.Count == 0 && !i_bSetAll)
+            if (AIPage.DataListView.SelectedIndices.Count == 0 && !i_bSetAll)
             {
                 System.Windows.Forms.MessageBox.Show(
                     "Please select channel on the left side.",
@@ -1747,15 +1747,15 @@ namespace USB_2000_Utility
                 }
                 else
                 {
-                    for (int i = 0; i < AOPage.DataListView.SelectedIndices.Count; i++)
+                    for (int i = 0; i < AIPage.DataListView.SelectedIndices.Count; i++)
                     {
                         if (i_bEnable)
                         {
-                            m_byAIChEnable[AOPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AOPage.DataListView.SelectedIndices[i] & 0x07)) & 0xFF);
+                            m_byAIChEnable[AIPage.DataListView.SelectedIndices[i] >> 3] |= Convert.ToByte((0x01 << (AIPage.DataListView.SelectedIndices[i] & 0x07)) & 0xFF);
                         }
                         else
                         {
-                            m_byAIChEnable[AOPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AOPage.DataListView.SelectedIndices[i] & 0x07))) & 0xFF);
+                            m_byAIChEnable[AIPage.DataListView.SelectedIndices[i] >> 3] &= Convert.ToByte((~(0x01 << (AIPage.DataListView.SelectedIndices[i] & 0x07))) & 0xFF);
                         }
                     }
                     if ((iRes = m_UsbIO.AI_SetChEnable(m_byAIChEnable)) != 0)
@@ -1769,7 +1769,7 @@ namespace USB_2000_Utility
                 // device accepted it.
                 if (iRes == 0)
                 {
-                    ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+                    ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
                     AICtl.RefreshChEnable(i_bEnable);
                 }
             }
@@ -1802,8 +1802,8 @@ namespace USB_2000_Utility
         private void AIControl_SampleRateClick(uint[] dwSampleRate)
         {
             // 获取当前选中的TabPage中的页面及其设置控件
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
-            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.AISettingControl AICtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
 
 
             timerRefreshValue.Stop();
@@ -1838,9 +1838,9 @@ namespace USB_2000_Utility
         private void AISettingCtl_CJCSettingClick(bool bCJCEnable, float fCJCOffset)
         {
             //获取当前选中的TabPage中的页面
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
             //获取模拟量输入设置对象（AISettingControl类型）
-            ControlComponent.AISettingControl AISettingCtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.AISettingControl AISettingCtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
 
             timerRefreshValue.Stop();
         
@@ -1887,9 +1887,9 @@ namespace USB_2000_Utility
         private void AIControl_DeviceSettingClick(byte byDataFormat, byte byFilterRejection, byte byWireDetection)
         {
             //获取当前选中的TabPage中的页面
-            ControlComponent.DeviceIOPage AOPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
+            ControlComponent.DeviceIOPage AIPage = (ControlComponent.DeviceIOPage)tabControl.SelectedTab.Controls[0];
             //获取模拟量输入设置对象（AISettingControl类型）
-            ControlComponent.AISettingControl AISettingCtl = (ControlComponent.AISettingControl)AOPage.SettingControl;
+            ControlComponent.AISettingControl AISettingCtl = (ControlComponent.AISettingControl)AIPage.SettingControl;
             timerRefreshValue.Stop();
 
             //将从设备设置中获取过滤器拒绝模式的数值存储到m_byAIFilterRejection里面
@@ -2844,36 +2844,36 @@ namespace USB_2000_Utility
                         // Partner channel of the selected one: an odd index pairs with the index
                         // below and an even index with the one above. For example, 5 pairs with 4
                         // and 6 pairs with 7.
-                        byte byfenzi;
-                        byte _byPIChTypeCode;
+                        byte byPartnerCh;
+                        byte byPartnerTypeCode;
                         //满足if的条件为奇数
                         if ((byte)(((byte)PIPage.DataListView.SelectedIndices[i]) & 0x01) == 1)
                         {
-                            byfenzi = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] - 1);
+                            byPartnerCh = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] - 1);
                         }
                         else
                         {
-                            byfenzi = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] + 1);
+                            byPartnerCh = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] + 1);
                         }
                         // The partner's own type code decides whether it follows. If the partner
                         // holds 0x56, 0x54 or 0x55, it gets the same filter width and enable bit,
                         // so both channels of such a pair keep one filter setting.
-                        _byPIChTypeCode = this.m_byPIChTypeCode[byfenzi];
+                        byPartnerTypeCode = this.m_byPIChTypeCode[byPartnerCh];
 
                         //此时的类型码的值为类型码1 2 3
-                        if (_byPIChTypeCode == 0x56 || _byPIChTypeCode == 0x54 || _byPIChTypeCode == 0x55)
+                        if (byPartnerTypeCode == 0x56 || byPartnerTypeCode == 0x54 || byPartnerTypeCode == 0x55)
                         {
                             //那么相邻通道的低通滤波器宽度同样设置
-                            m_usPILPFWidth[byfenzi] = Convert.ToUInt16(iLPFWidth);
+                            m_usPILPFWidth[byPartnerCh] = Convert.ToUInt16(iLPFWidth);
                             //如果使能是选择开启「低通滤波器的宽度」
                             if (bEnableLPF)
                             {
                                 //低通滤波器的使能使得通道根据类型码分类器所选择的通道
-                                m_byPILPFEnable[byfenzi >> 3] |= Convert.ToByte((0x01 << (byfenzi & 0x07)) & 0xFF);
+                                m_byPILPFEnable[byPartnerCh >> 3] |= Convert.ToByte((0x01 << (byPartnerCh & 0x07)) & 0xFF);
                             }
                             else
                             {
-                                m_byPILPFEnable[byfenzi >> 3] &= Convert.ToByte((~(0x01 << (byfenzi & 0x07))) & 0xFF);
+                                m_byPILPFEnable[byPartnerCh >> 3] &= Convert.ToByte((~(0x01 << (byPartnerCh & 0x07))) & 0xFF);
                             }
                         }
                     }
@@ -3062,27 +3062,27 @@ namespace USB_2000_Utility
                         }
                         else
                         {
-                            byte byfenzi;
-                            byte _byPIChTypeCode;
+                            byte byPartnerCh;
+                            byte byPartnerTypeCode;
                             //判断所选计数器通道的奇偶性
                             if ((byte)(((byte)PIPage.DataListView.SelectedIndices[i]) & 0x01) == 1)
                             {
-                                byfenzi = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] - 1);
+                                byPartnerCh = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] - 1);
                             }
                             else
                             {
-                                byfenzi = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] + 1);
+                                byPartnerCh = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] + 1);
                             }
 
                             // When the new code is not 0x56, 0x54 or 0x55, a partner still holding
                             // one of those codes is given the new code too. Together with the
                             // branch above, this means a channel never keeps one of those three
                             // codes while its partner holds a different code.
-                            _byPIChTypeCode = this.m_byPIChTypeCode[byfenzi];
+                            byPartnerTypeCode = this.m_byPIChTypeCode[byPartnerCh];
                             //如果相邻通道为类型1 2 3，则一并更改
-                            if (_byPIChTypeCode == 0x56 || _byPIChTypeCode == 0x54 || _byPIChTypeCode == 0x55)
+                            if (byPartnerTypeCode == 0x56 || byPartnerTypeCode == 0x54 || byPartnerTypeCode == 0x55)
                             {
-                                m_byPIChTypeCode[byfenzi] = byTypeCode;
+                                m_byPIChTypeCode[byPartnerCh] = byTypeCode;
                             }
                         }
                     }
@@ -3751,7 +3751,7 @@ namespace USB_2000_Utility
                         }
 
                         //获取DIOControl的对象，用它显示“DI”的值
-                        ControlComponent.DIOControl DOControl = (ControlComponent.DIOControl)IOPage.IOControl;
+                        ControlComponent.DIOControl DIOCtl = (ControlComponent.DIOControl)IOPage.IOControl;
 
                         string[] szStringVal = new string[m_byDITotalCh];
                         string[] szStringCnt = new string[m_byDITotalCh];
@@ -3765,11 +3765,11 @@ namespace USB_2000_Utility
                         }
 
                         //向DIOControl 中的DataListView 赋值 
-                        DOControl.UpdateDataListView.Invoke(ControlComponent.DIOControl.IDX_COLUMN_DIVALUE, szStringVal);
-                        DOControl.UpdateDataListView.Invoke(ControlComponent.DIOControl.IDX_COLUMN_DI_COUNT, szStringCnt);
+                        DIOCtl.UpdateDataListView.Invoke(ControlComponent.DIOControl.IDX_COLUMN_DIVALUE, szStringVal);
+                        DIOCtl.UpdateDataListView.Invoke(ControlComponent.DIOControl.IDX_COLUMN_DI_COUNT, szStringCnt);
 
-                        //调用DOControl中的RefreshDIOVal 方法，刷新DI的值
-                        DOControl.RefreshDIOVal(byDIVal);
+                        //调用DIOCtl中的RefreshDIOVal 方法，刷新DI的值
+                        DIOCtl.RefreshDIOVal(byDIVal);
                         #endregion
                         break;
                     }
@@ -3777,13 +3777,13 @@ namespace USB_2000_Utility
                     {
                         // Expected and current AO values are read separately. Each one updates its
                         // own column only when its own read succeeds.
-                        float[] fTemp = new float[m_byAOTotalCh];
-                        float[] fTemp1 = new float[m_byAOTotalCh];
+                        float[] fExpValue = new float[m_byAOTotalCh];
+                        float[] fCurValue = new float[m_byAOTotalCh];
 
                         ControlComponent.AOControl AOCtl = (ControlComponent.AOControl)IOPage.IOControl;
 
                         //用于读取USB设备上的指定数值(AO的期望)
-                        if ((iRes = m_UsbIO.AO_ReadExpValue(fTemp)) == 0)
+                        if ((iRes = m_UsbIO.AO_ReadExpValue(fExpValue)) == 0)
                         {
                             string[] szAOValue = new string[m_byAOTotalCh];
 
@@ -3793,7 +3793,7 @@ namespace USB_2000_Utility
                                 // mark the rows start with.
                                 if ((((m_byAOChEnable[i >> 3] >> (i % 8)) & 0x01) == 1))
                                 {
-                                    szAOValue[i] = fTemp[i].ToString("0.000");
+                                    szAOValue[i] = fExpValue[i].ToString("0.000");
                                 }
                                 else
                                 {
@@ -3801,7 +3801,7 @@ namespace USB_2000_Utility
                                 }
                             }
                             AOCtl.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_EXP_VALUE, szAOValue);
-                            AOCtl.AOControl_RefreshExpValue(fTemp);
+                            AOCtl.AOControl_RefreshExpValue(fExpValue);
                         }
                         else
                         {
@@ -3810,14 +3810,14 @@ namespace USB_2000_Utility
                         }
 
                         //读取USB设备指定通道的数据(AO的现状)
-                        if ((iRes = m_UsbIO.AO_ReadCurValue(fTemp1)) == 0)
+                        if ((iRes = m_UsbIO.AO_ReadCurValue(fCurValue)) == 0)
                         {
                             string[] szAOValue = new string[m_byAOTotalCh];
                             for (int i = 0; i < m_byAOTotalCh; i++)
                             {
                                 if ((((m_byAOChEnable[i >> 3] >> (i % 8)) & 0x01) == 1))
                                 {
-                                    szAOValue[i] = fTemp1[i].ToString("0.000");
+                                    szAOValue[i] = fCurValue[i].ToString("0.000");
                                 }
                                 else
                                 {
@@ -3825,7 +3825,7 @@ namespace USB_2000_Utility
                                 }
                             }
                             AOCtl.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_CUR_VALUE, szAOValue);
-                            AOCtl.AOControl_RefreshCurValue(fTemp1);
+                            AOCtl.AOControl_RefreshCurValue(fCurValue);
                         }
                         else
                         {
@@ -4158,11 +4158,11 @@ namespace USB_2000_Utility
             {
                 case AI_PAGE:
                     {
-                        float fCJCOffset;
-                        if ((iRes = m_UsbIO.AI_ReadCJCValue(out fCJCOffset)) == 0)
+                        float fCJCValue;
+                        if ((iRes = m_UsbIO.AI_ReadCJCValue(out fCJCValue)) == 0)
                         {
                             ControlComponent.AISettingControl AISettingCtl = (ControlComponent.AISettingControl)IOPage.SettingControl;
-                            AISettingCtl.RefreshCJCValue(fCJCOffset);
+                            AISettingCtl.RefreshCJCValue(fCJCValue);
                         }
                         else
                         {
