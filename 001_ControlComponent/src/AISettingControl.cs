@@ -326,20 +326,20 @@ namespace ControlComponent
             this.chbxCJCOffsetEnable.Checked = i_bEnable;
             // The value must lie between -40.96 and 40.95. Anything outside that range makes the
             // Value setter throw ArgumentOutOfRangeException.
-            this.numCJCOffset.Value = System.Convert.ToDecimal(System.Convert.ToSingle(i_fCJCOffset));
+            this.numCJCOffset.Value = System.Convert.ToDecimal(i_fCJCOffset);
         }
 
         public void RefreshTypeAlarm(byte[] by_type, byte[] by_hiEnBits, byte[] by_loEnBits, byte[] by_hiMdBits, byte[] by_loMdBits, float[] f_hiLimit, float[] f_loLimit)
         {
             // The arrays are rebuilt on every refresh with m_byAIChannel entries. Each input array
             // must have at least that many elements, or the copy loop throws.
-            this.m_byAITypeCode = new byte[(int)this.m_byAIChannel];
-            this.m_byHiAlarmEnBits = new byte[(int)this.m_byAIChannel];
-            this.m_byHiAlarmMdBits = new byte[(int)this.m_byAIChannel];
-            this.m_fHiAlarmLimit = new float[(int)this.m_byAIChannel];
-            this.m_byLoAlarmEnBits = new byte[(int)this.m_byAIChannel];
-            this.m_byLoAlarmMdBits = new byte[(int)this.m_byAIChannel];
-            this.m_fLoAlarmLimit = new float[(int)this.m_byAIChannel];
+            this.m_byAITypeCode = new byte[this.m_byAIChannel];
+            this.m_byHiAlarmEnBits = new byte[this.m_byAIChannel];
+            this.m_byHiAlarmMdBits = new byte[this.m_byAIChannel];
+            this.m_fHiAlarmLimit = new float[this.m_byAIChannel];
+            this.m_byLoAlarmEnBits = new byte[this.m_byAIChannel];
+            this.m_byLoAlarmMdBits = new byte[this.m_byAIChannel];
+            this.m_fLoAlarmLimit = new float[this.m_byAIChannel];
             for (int i = 0; i < this.m_byAIChannel; i++)
             {
                 this.m_byAITypeCode[i] = by_type[i];
@@ -351,7 +351,7 @@ namespace ControlComponent
                 this.m_fLoAlarmLimit[i] = f_loLimit[i];
                 // Only the first selected channel, the one saved by RefreshChSelectString, updates
                 // the visible controls. The other channels are only cached.
-                if (i == (int)this.m_byChSelected)
+                if (i == this.m_byChSelected)
                 {
                     this.RefreshType(by_type[i]);
                     // Type codes 6, 7 and 26 show limits in mA, and every other code shows V.
@@ -522,7 +522,7 @@ namespace ControlComponent
 
         private void btnSetSamplerate_Click(object sender, System.EventArgs e)
         {
-            uint[] dWSampleRate = new uint[(int)this.m_byAIChannel];
+            uint[] dWSampleRate = new uint[this.m_byAIChannel];
             // These values must stay in the same order as the cbxSampleRate items "10Hz" and
             // "200Hz", because the selected index picks from this array.
             uint[] numArray = new uint[] { 10u, 200u };
@@ -551,30 +551,30 @@ namespace ControlComponent
             {
                 if (this.chbxHiAlarmEnable.Checked)
                 {
-                    this.m_byHiAlarmEnBits[(int)this.m_byChSelected] = 1;
+                    this.m_byHiAlarmEnBits[this.m_byChSelected] = 1;
                 }
                 else
                 {
-                    this.m_byHiAlarmEnBits[(int)this.m_byChSelected] = 0;
+                    this.m_byHiAlarmEnBits[this.m_byChSelected] = 0;
                 }
-                this.m_byHiAlarmMdBits[(int)this.m_byChSelected] = (byte)this.cbxHiAlarmMode.SelectedIndex;
-                this.m_fHiAlarmLimit[(int)this.m_byChSelected] = fHiLimit;
+                this.m_byHiAlarmMdBits[this.m_byChSelected] = (byte)this.cbxHiAlarmMode.SelectedIndex;
+                this.m_fHiAlarmLimit[this.m_byChSelected] = fHiLimit;
                 if (this.chbxLoAlarmEnable.Checked)
                 {
-                    this.m_byLoAlarmEnBits[(int)this.m_byChSelected] = 1;
+                    this.m_byLoAlarmEnBits[this.m_byChSelected] = 1;
                 }
                 else
                 {
-                    this.m_byLoAlarmEnBits[(int)this.m_byChSelected] = 0;
+                    this.m_byLoAlarmEnBits[this.m_byChSelected] = 0;
                 }
-                this.m_byLoAlarmMdBits[(int)this.m_byChSelected] = (byte)this.cbxLoAlarmMode.SelectedIndex;
-                this.m_fLoAlarmLimit[(int)this.m_byChSelected] = fLoLimit;
+                this.m_byLoAlarmMdBits[this.m_byChSelected] = (byte)this.cbxLoAlarmMode.SelectedIndex;
+                this.m_fLoAlarmLimit[this.m_byChSelected] = fLoLimit;
                 // This needs RefreshTypeAlarm to have run first, because the per-channel arrays
                 // are only allocated there and stay null until then.
-                this.m_byAITypeCode[(int)this.m_byChSelected] = this.m_bySupportTypeCode[this.cbxTypeCode.SelectedIndex];
+                this.m_byAITypeCode[this.m_byChSelected] = this.m_bySupportTypeCode[this.cbxTypeCode.SelectedIndex];
                 // Only the selected channel's values are sent. The chbxSetAll flag tells the host
                 // whether to apply them to every channel.
-                this.SetTypeAlarmClick(this.chbxSetAll.Checked, this.m_byAITypeCode[(int)this.m_byChSelected], this.m_byHiAlarmEnBits[(int)this.m_byChSelected], this.m_byLoAlarmEnBits[(int)this.m_byChSelected], this.m_byHiAlarmMdBits[(int)this.m_byChSelected], this.m_byLoAlarmMdBits[(int)this.m_byChSelected], this.m_fHiAlarmLimit[(int)this.m_byChSelected], this.m_fLoAlarmLimit[(int)this.m_byChSelected]);
+                this.SetTypeAlarmClick(this.chbxSetAll.Checked, this.m_byAITypeCode[this.m_byChSelected], this.m_byHiAlarmEnBits[this.m_byChSelected], this.m_byLoAlarmEnBits[this.m_byChSelected], this.m_byHiAlarmMdBits[this.m_byChSelected], this.m_byLoAlarmMdBits[this.m_byChSelected], this.m_fHiAlarmLimit[this.m_byChSelected], this.m_fLoAlarmLimit[this.m_byChSelected]);
             }
         }
 
@@ -598,13 +598,13 @@ namespace ControlComponent
         {
             // The arrays are rebuilt with m_byAIChannel entries, so both inputs must have at least
             // that many elements.
-            this.m_byHiAlarmStatus = new byte[(int)this.m_byAIChannel];
-            this.m_byLoAlarmStatus = new byte[(int)this.m_byAIChannel];
+            this.m_byHiAlarmStatus = new byte[this.m_byAIChannel];
+            this.m_byLoAlarmStatus = new byte[this.m_byAIChannel];
             for (int i = 0; i < this.m_byAIChannel; i++)
             {
                 this.m_byHiAlarmStatus[i] = hiBits[i];
                 this.m_byLoAlarmStatus[i] = loBits[i];
-                if (i == (int)this.m_byChSelected)
+                if (i == this.m_byChSelected)
                 {
                     // Any nonzero status byte shows as checked.
                     if (hiBits[i] > 0)

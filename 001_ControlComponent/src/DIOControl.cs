@@ -66,7 +66,7 @@ namespace ControlComponent
             // Bytes needed to hold the channels, rounded up: 12 channels give (12+7)>>3 = 2 bytes
             // and 16 give 2. The same expression is repeated wherever arrays are sized or walked,
             // so keep them matching.
-            int iChInByte = (int)((m_byTotalCh + 7) >> 3);
+            int iChInByte = (m_byTotalCh + 7) >> 3;
             pcbPort = new PictureBox[iChInByte][];
             labPort = new Label[iChInByte];
             txtPortVal = new TextBox[iChInByte];
@@ -81,15 +81,15 @@ namespace ControlComponent
         /// </summary>
         public void RefreshDIOVal(byte[] i_byDIOVal)
         {
-            int iChInByte = (int)((m_byTotalCh + 7) >> 3);
+            int iChInByte = (m_byTotalCh + 7) >> 3;
             Console.WriteLine("iChInByte:" + iChInByte.ToString());
             Console.WriteLine("m_byTotalCh:" + m_byTotalCh.ToString());
             for (int i = 0; i < iChInByte; i++)
             {
-                byte byteVal = (byte)((int)i_byDIOVal[i] & 0xFF);
+                byte byteVal = (byte)(i_byDIOVal[i] & 0xFF);
                 Console.WriteLine("[{0}]= {1:X2}", i, byteVal);
-                m_byDIOPortVal[i] = (byte)(byteVal & (byte)0xFF);
-                txtPortVal[i].Text = ((int)byteVal & 0xFF).ToString("X2");
+                m_byDIOPortVal[i] = (byte)(byteVal & 0xFF);
+                txtPortVal[i].Text = (byteVal & 0xFF).ToString("X2");
                 // Each text box Tag equals its row index, so this picks the light row for byte i.
                 RefreshPictureBox(byteVal, (byte)i, pcbPort[(int)txtPortVal[i].Tag]);
             }
@@ -108,7 +108,7 @@ namespace ControlComponent
 
         private void CreateUI()
         {
-            int iChInByte = (int)((m_byTotalCh + 7) >> 3);
+            int iChInByte = (m_byTotalCh + 7) >> 3;
             int y = 0;
             for (int i = 0 ; i < iChInByte ; i ++ )
             {
@@ -117,7 +117,7 @@ namespace ControlComponent
                 txtPortVal[i].MaxLength = 2;
                 txtPortVal[i].Size = new Size(30, 22);
                 txtPortVal[i].Text = "0";
-                txtPortVal[i].Tag = (object)i;
+                txtPortVal[i].Tag = i;
                 // Input bytes are read-only, so their text boxes are disabled and get no edit
                 // handlers.
                 if (m_bIsDI)
@@ -159,7 +159,7 @@ namespace ControlComponent
                     pcbPort[i][k].Size = new Size(24, 24);
                     // The Tag holds the overall channel number. Shifting it right by 3 gives the
                     // byte and masking with 0x07 gives the bit, so channel 13 is byte 1, bit 5.
-                    pcbPort[i][k].Tag = (object)(i * 8 + k);
+                    pcbPort[i][k].Tag = i * 8 + k;
 
                     if (!m_bIsDI && ((i * 8 + k) < m_byTotalCh))
                        pcbPort[i][k].Click += new EventHandler(PortDOControl_Click);
@@ -189,14 +189,14 @@ namespace ControlComponent
                 lvDIOverView.BeginUpdate();
                 for (int i = 0; i < m_byTotalCh; ++i)
                 {
-                    ListViewItem item = new ListViewItem(((Int32)i).ToString());
+                    ListViewItem item = new ListViewItem(i.ToString());
                     for (int j = 0; j < DataAreaColumnNames.Length; j++)
                         item.SubItems.Add("");
                     // The placeholder text stays until the first update. It also makes
                     // AdjustListViewColumns keep these columns visible instead of sizing them to
                     // zero.
-                    item.SubItems[(Int32)IDX_COLUMN_DIVALUE].Text = "*****";
-                    item.SubItems[(Int32)IDX_COLUMN_DI_COUNT].Text = "*****";
+                    item.SubItems[IDX_COLUMN_DIVALUE].Text = "*****";
+                    item.SubItems[IDX_COLUMN_DI_COUNT].Text = "*****";
                     lvDIOverView.Items.Add(item);
                 }
                 lvDIOverView.EndUpdate();
@@ -259,20 +259,18 @@ namespace ControlComponent
         
         private void RefreshPictureBox(byte doVal, byte portIndex, PictureBox[] pcbArray)
         {
-            int val = doVal;            
             int i;
-            int byteIndex = portIndex;
             Console.WriteLine("RefreshPictureBox portIndex:" + portIndex.ToString());
             for (i = 0; i < 8; i++)
             {
                 // Stops at the first bit past the channel count, so those gray lights keep their
                 // disabled image. With 12 channels, bits 4 to 7 of byte 1 are left untouched.
-                if ((byteIndex * 8 + i) >= m_byTotalCh)
+                if ((portIndex * 8 + i) >= m_byTotalCh)
                 {
                     return;
                 }
                 // A set bit shows the red image and a clear bit the green one.
-                if ((val & MASK[i]) > 0)
+                if ((doVal & MASK[i]) > 0)
                     pcbArray[i].Image = imgLEDList.Images[(int)ImgList.LED_Red];
                 else
                     pcbArray[i].Image = imgLEDList.Images[(int)ImgList.LED_Green];
@@ -324,7 +322,7 @@ namespace ControlComponent
             // The toggle starts from the last stored byte, not from the text box, so typed text
             // that has not been applied is overwritten here.
             byte v = m_byDIOPortVal[(int)txtVal.Tag];
-            if ((v &(byte)MASK[((int)pcbClicked.Tag & 0x07)]) == 0)
+            if ((v & MASK[((int)pcbClicked.Tag & 0x07)]) == 0)
             {
                 pcbClicked.Image = imgLEDList.Images[(int)ImgList.LED_Red];                
                 v |= (byte)MASK[((int)pcbClicked.Tag & 0x07)];
@@ -351,7 +349,7 @@ namespace ControlComponent
         {
             if (WriteDO != null)
             {
-                int iChInByte = (int)((m_byTotalCh + 7) >> 3);
+                int iChInByte = (m_byTotalCh + 7) >> 3;
                 byte[] byPortVal = new byte[iChInByte];
                 for (int i = 0; i < iChInByte; i++)
                 {

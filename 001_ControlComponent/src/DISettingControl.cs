@@ -270,10 +270,8 @@ namespace ControlComponent
                 else
                     SetDIValueInvClick(0x00);
             }
-            int height_size = this.Height;
-            int width_size = this.Width;
-            Console.WriteLine("DI setting Height:" + height_size.ToString());
-            Console.WriteLine("DI setting width:" + width_size.ToString());
+            Console.WriteLine("DI setting Height:" + this.Height.ToString());
+            Console.WriteLine("DI setting width:" + this.Width.ToString());
         }
 
         private void btnSetCntEdgeTrig_Click(object sender, EventArgs e)

@@ -444,7 +444,7 @@ namespace ControlComponent
                 // Reads the current bits from the packed byte in m_bySafetyEnable, copying only
                 // bits that have a channel. Any typed high bits with no channel are dropped when
                 // the byte is stored below.
-                if (((m_bySafetyEnable[(int)txtPort.Tag] >> (byte)nBit) & 0x01) == 1)
+                if (((m_bySafetyEnable[(int)txtPort.Tag] >> nBit) & 0x01) == 1)
                     byPortTmp |= Convert.ToByte(1 << nBit);
             }
 
@@ -526,7 +526,7 @@ namespace ControlComponent
 
                 // Only bits that have a channel are carried over. Writing the byte back below
                 // clears any higher bits.
-                if (((m_bySafetyValue[(int)txtPort.Tag] >> (byte)nBit) & 0x01) == 1)
+                if (((m_bySafetyValue[(int)txtPort.Tag] >> nBit) & 0x01) == 1)
                     byPortTmp |= Convert.ToByte(1 << nBit);
             }
 

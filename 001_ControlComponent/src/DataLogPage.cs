@@ -36,8 +36,6 @@ namespace ControlComponent
 			}
 			else
 			{
-				UInt32 uDataCount = uiCount;
-
 				lvDataLog.BeginUpdate();
 
 				ColumnHeader Temp;
@@ -59,7 +57,7 @@ namespace ControlComponent
 				}
 
 				// Items
-				for(UInt32 i = 0; i < uDataCount; i++)
+				for(UInt32 i = 0; i < uiCount; i++)
 				{
 					ListViewItem Item = new ListViewItem(i.ToString());
 					Item.Tag = i;

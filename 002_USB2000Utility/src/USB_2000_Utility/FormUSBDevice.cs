@@ -1474,10 +1474,10 @@ namespace USB_2000_Utility
                     }
                     // BitToLong puts entry i at bit i. The cast to byte keeps channels 0 to 7,
                     // matching the single-byte masks the alarm calls take.
-                    byHiTempEnable = (byte)BitToLong(byTempHiEnable, (int)m_byAITotalCh);
-                    byHiTempMode = (byte)BitToLong(byTempHiMode, (int)m_byAITotalCh);
-                    byLoTempEnable = (byte)BitToLong(byTempLoEnable, (int)m_byAITotalCh);
-                    byLoTempMode = (byte)BitToLong(byTempLoMode, (int)m_byAITotalCh);
+                    byHiTempEnable = (byte)BitToLong(byTempHiEnable, m_byAITotalCh);
+                    byHiTempMode = (byte)BitToLong(byTempHiMode, m_byAITotalCh);
+                    byLoTempEnable = (byte)BitToLong(byTempLoEnable, m_byAITotalCh);
+                    byLoTempMode = (byte)BitToLong(byTempLoMode, m_byAITotalCh);
 
                     for (int i = 0; i < m_byAITotalCh; i++)
                     {
@@ -1901,7 +1901,7 @@ namespace USB_2000_Utility
                 PutMeesageToLog("Set analog input filter rejection failure", iRes);
                 m_UsbIO.AI_GetFilterRejection(out m_byAIFilterRejection);
                 //刷新设备设置页面的值
-                AISettingCtl.RefreshFilterRejection((int)m_byAIFilterRejection);
+                AISettingCtl.RefreshFilterRejection(m_byAIFilterRejection);
             }
 
             //假设USB设备的ID值为1043和1042
@@ -1914,7 +1914,7 @@ namespace USB_2000_Utility
                 {
                     PutMeesageToLog("Set analog input wire detection failure", iRes);
                     m_UsbIO.AI_GetWireDetectEnable(out m_byAIWireDetection);
-                    AISettingCtl.RefreshWireDetection((int)m_byAIWireDetection);
+                    AISettingCtl.RefreshWireDetection(m_byAIWireDetection);
                 }
             }
 
@@ -2847,7 +2847,7 @@ namespace USB_2000_Utility
                         byte byPartnerCh;
                         byte byPartnerTypeCode;
                         //满足if的条件为奇数
-                        if ((byte)(((byte)PIPage.DataListView.SelectedIndices[i]) & 0x01) == 1)
+                        if ((PIPage.DataListView.SelectedIndices[i] & 0x01) == 1)
                         {
                             byPartnerCh = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] - 1);
                         }
@@ -2985,7 +2985,7 @@ namespace USB_2000_Utility
 
                 if (!bRes)
                 {
-                    PICtl.RefreshTrigMode((int)m_byPITrigMode[PIPage.DataListView.SelectedIndices[0]]);
+                    PICtl.RefreshTrigMode(m_byPITrigMode[PIPage.DataListView.SelectedIndices[0]]);
                 }
             }
 
@@ -3047,7 +3047,7 @@ namespace USB_2000_Utility
                         if (byTypeCode == 0x56 || byTypeCode == 0x54 || byTypeCode == 0x55)
                         {
                             //如果所选通道为奇数通道
-                            if ((byte)(((byte)PIPage.DataListView.SelectedIndices[i]) & 0x01) == 1)
+                            if ((PIPage.DataListView.SelectedIndices[i] & 0x01) == 1)
                             {
                                 //那么奇数通道的分解项为前一个偶数通道
                                 m_byPIChTypeCode[PIPage.DataListView.SelectedIndices[i] - 1] = byTypeCode;
@@ -3065,7 +3065,7 @@ namespace USB_2000_Utility
                             byte byPartnerCh;
                             byte byPartnerTypeCode;
                             //判断所选计数器通道的奇偶性
-                            if ((byte)(((byte)PIPage.DataListView.SelectedIndices[i]) & 0x01) == 1)
+                            if ((PIPage.DataListView.SelectedIndices[i] & 0x01) == 1)
                             {
                                 byPartnerCh = Convert.ToByte(PIPage.DataListView.SelectedIndices[i] - 1);
                             }
@@ -3217,8 +3217,8 @@ namespace USB_2000_Utility
                 }
                 if (!bRes)
                 {
-                    byte byChIso = (byte)(((byte)(m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[0] >> 3] >> (PIPage.DataListView.SelectedIndices[0] & 0x07))) & 0x01);
-                    PICtl.RefreshChIsolatedFlag((int)byChIso);
+                    byte byChIso = (byte)((m_byPIChIsolatedFlag[PIPage.DataListView.SelectedIndices[0] >> 3] >> (PIPage.DataListView.SelectedIndices[0] & 0x07)) & 0x01);
+                    PICtl.RefreshChIsolatedFlag(byChIso);
                 }
             }
 
@@ -3260,11 +3260,11 @@ namespace USB_2000_Utility
                     // byte gets one low bit per remaining channel. 10 channels give 0xFF, 0x03.
                     // With a multiple of eight the second loop does not run, and the byte past the
                     // end is never indexed.
-                    for (int i = 0; i < (uint)(m_byPITotalCh >> 3); i++)
+                    for (int i = 0; i < (m_byPITotalCh >> 3); i++)
                     {
                         ChMaskFlag[i] = 0xFF;
                     }
-                    for (int i = 0; i < (uint)(m_byPITotalCh % 8); i++)
+                    for (int i = 0; i < m_byPITotalCh % 8; i++)
                     {
                         ChMaskFlag[m_byPITotalCh >> 3] |= Convert.ToByte(0x01 << i);
                     }
@@ -3331,11 +3331,11 @@ namespace USB_2000_Utility
                 if (bSetAll)
                 {
                     // Same set-all mask as in the status clear: 12 channels give 0xFF, 0x0F.
-                    for (int i = 0; i < (uint)(m_byPITotalCh >> 3); i++)
+                    for (int i = 0; i < (m_byPITotalCh >> 3); i++)
                     {
                         ChMaskFlag[i] = 0xFF;
                     }
-                    for (int i = 0; i < (uint)(m_byPITotalCh % 8); i++)
+                    for (int i = 0; i < m_byPITotalCh % 8; i++)
                     {
                         ChMaskFlag[m_byPITotalCh >> 3] |= Convert.ToByte(0x01 << i);
                     }
@@ -3498,10 +3498,10 @@ namespace USB_2000_Utility
                     // The filter-enable and isolation bits for the selected channel are read from
                     // byte idxSel >> 3.
                     Boolean bLPF = (m_byPILPFEnable[idxSel >> 3] >> (idxSel & 0x07) & 0x01) > 0;
-                    byte byChIso = (byte)(((byte)(m_byPIChIsolatedFlag[idxSel >> 3] >> (idxSel & 0x07))) & 0x01);
+                    byte byChIso = (byte)((m_byPIChIsolatedFlag[idxSel >> 3] >> (idxSel & 0x07)) & 0x01);
                     PISettingCtl.RefreshType(m_byPIChTypeCode[idxSel]);
-                    PISettingCtl.RefreshTrigMode((int)m_byPITrigMode[idxSel]);
-                    PISettingCtl.RefreshChIsolatedFlag((int)byChIso);
+                    PISettingCtl.RefreshTrigMode(m_byPITrigMode[idxSel]);
+                    PISettingCtl.RefreshChIsolatedFlag(byChIso);
                     PISettingCtl.RefreshLPF(bLPF, m_usPILPFWidth[idxSel]);
 
                     int[] SelectedIndices = new int[IOPage.DataListView.SelectedIndices.Count];
@@ -3955,8 +3955,7 @@ namespace USB_2000_Utility
                                         // instead of converting the number, and it uses the
                                         // machine byte order in both directions, so the round trip
                                         // is exact.
-                                        byte[] tempValue = BitConverter.GetBytes(dwPICounter[i]);
-                                        szValue[i] = BitConverter.ToSingle(tempValue, 0).ToString("0.0000");
+                                        szValue[i] = BitConverter.ToSingle(BitConverter.GetBytes(dwPICounter[i]), 0).ToString("0.0000");
                                     }
                                     else
                                     {
@@ -4060,8 +4059,8 @@ namespace USB_2000_Utility
                         }
                         else if(m_usUsbDeviceID == 0x40B)
                         {
-                            AISettingCtl.RefreshFilterRejection((int)m_byAIFilterRejection);
-                            AISettingCtl.RefreshWireDetection((int)m_byAIWireDetection);
+                            AISettingCtl.RefreshFilterRejection(m_byAIFilterRejection);
+                            AISettingCtl.RefreshWireDetection(m_byAIWireDetection);
                         }
                     }
                     else if (sTabName == AO_PAGE)
