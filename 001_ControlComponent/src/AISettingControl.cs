@@ -249,10 +249,10 @@ namespace ControlComponent
             // the array is not null. When the code is not found, the result is negative and the
             // combo keeps its current selection. This differs from the index overload, which
             // clears the selection.
-            int num = System.Array.BinarySearch<byte>(this.m_bySupportTypeCode, byTypeCode);
-            if (num >= 0)
+            int iIdx = System.Array.BinarySearch<byte>(this.m_bySupportTypeCode, byTypeCode);
+            if (iIdx >= 0)
             {
-                this.cbxTypeCode.SelectedIndex = num;
+                this.cbxTypeCode.SelectedIndex = iIdx;
             }
         }
 
@@ -263,12 +263,12 @@ namespace ControlComponent
             this.btnChDisable.Enabled = bEnable;
         }
 
-        public void RefreshChCJCEnable(bool bEnable, float fChCJCEnable)
+        public void RefreshChCJCEnable(bool bEnable, float fChCJCOffset)
         {
             this.numChCJCOffset.Enabled = bEnable;
             // Convert.ToDecimal throws if the value lies outside the control's Minimum..Maximum
             // range, which is -40.96 to 40.95.
-            this.numChCJCOffset.Value = System.Convert.ToDecimal(fChCJCEnable);
+            this.numChCJCOffset.Value = System.Convert.ToDecimal(fChCJCOffset);
         }
 
         public void RefreshChSampleRate(uint[] dwSampleRate)
@@ -522,19 +522,19 @@ namespace ControlComponent
 
         private void btnSetSamplerate_Click(object sender, System.EventArgs e)
         {
-            uint[] dWSampleRate = new uint[this.m_byAIChannel];
+            uint[] dwSampleRate = new uint[this.m_byAIChannel];
             // These values must stay in the same order as the cbxSampleRate items "10Hz" and
             // "200Hz", because the selected index picks from this array.
-            uint[] numArray = new uint[] { 10u, 200u };
+            uint[] dwItemSampleRate = new uint[] { 10u, 200u };
             if (this.SampleSettingClick != null)
             {
                 // Every channel gets the same rate. If nothing is selected, SelectedIndex is -1
                 // and this throws.
                 for (int i = 0; i < this.m_byAIChannel; i++)
                 {
-                    dWSampleRate[i] = numArray[this.cbxSampleRate.SelectedIndex];
+                    dwSampleRate[i] = dwItemSampleRate[this.cbxSampleRate.SelectedIndex];
                 }
-                this.SampleSettingClick(dWSampleRate);
+                this.SampleSettingClick(dwSampleRate);
             }
         }
 

@@ -174,10 +174,10 @@ namespace ControlComponent
             {
                 // Vertical spacing in pixels between channel rows. Each row's controls are offset
                 // by i * 60.
-                int tempGap = 60;
+                int iRowGap = 60;
                 
                 labCh[i] = new Label();
-                labCh[i].Location = new Point(3, 28 + i * tempGap);
+                labCh[i].Location = new Point(3, 28 + i * iRowGap);
                 labCh[i].Text = "Ch" + i.ToString();
                 labCh[i].Tag = i;
                 labCh[i].Size = new Size(30, 22);
@@ -185,7 +185,7 @@ namespace ControlComponent
                 panelAOOutput.Controls.Add(labCh[i]);
                 
                 labChValUnit[i] = new Label();
-                labChValUnit[i].Location = new Point(3 + 60, 5 + i * tempGap);
+                labChValUnit[i].Location = new Point(3 + 60, 5 + i * iRowGap);
                 labChValUnit[i].Text = "U";
                 labChValUnit[i].TextAlign = ContentAlignment.BottomCenter;
                 labChValUnit[i].Tag = i;
@@ -194,7 +194,7 @@ namespace ControlComponent
                 panelAOOutput.Controls.Add(labChValUnit[i]);
 
                 labChValLow[i] = new Label();
-                labChValLow[i].Location = new Point(20 + 3, 5 + i * tempGap);
+                labChValLow[i].Location = new Point(20 + 3, 5 + i * iRowGap);
                 labChValLow[i].Text = "L";
                 labChValLow[i].TextAlign = ContentAlignment.BottomCenter;
                 labChValLow[i].Size = new Size(26, 22);
@@ -203,7 +203,7 @@ namespace ControlComponent
                 panelAOOutput.Controls.Add(labChValLow[i]);
 
                 labChValHigh[i] = new Label();
-                labChValHigh[i].Location = new Point(20 + 80 + 3, 5 + i * tempGap);
+                labChValHigh[i].Location = new Point(20 + 80 + 3, 5 + i * iRowGap);
                 labChValHigh[i].Text = "H";
                 labChValHigh[i].TextAlign = ContentAlignment.BottomCenter;
                 labChValHigh[i].Size = new Size(26, 22);
@@ -212,7 +212,7 @@ namespace ControlComponent
                 panelAOOutput.Controls.Add(labChValHigh[i]);
 
                 trackChExpVal[i] = new TrackBar();
-                trackChExpVal[i].Location = new Point(20 + 5, 20 + 7 + i * tempGap);
+                trackChExpVal[i].Location = new Point(20 + 5, 20 + 7 + i * iRowGap);
                 trackChExpVal[i].Tag = i;
                 trackChExpVal[i].Size = new Size(99, 56);
                 trackChExpVal[i].MouseDown += new MouseEventHandler(AOControl_TrackBarMouseDown);
@@ -222,7 +222,7 @@ namespace ControlComponent
                 panelAOOutput.Controls.Add(trackChExpVal[i]);
 
                 txtChExpVal[i] = new TextBox();
-                txtChExpVal[i].Location = new Point(20 + 102, 20 + 8 + i * tempGap);
+                txtChExpVal[i].Location = new Point(20 + 102, 20 + 8 + i * iRowGap);
                 txtChExpVal[i].Tag = i;
                 txtChExpVal[i].Size = new Size(61, 22);
                 txtChExpVal[i].TextAlign = HorizontalAlignment.Right;                
@@ -233,7 +233,7 @@ namespace ControlComponent
                 panelAOOutput.Controls.Add(txtChExpVal[i]);
                 
                 txtChCurVal[i] = new TextBox();
-                txtChCurVal[i].Location = new Point(20 + 102 + 3 + 61, 20 + 8 + i * tempGap);
+                txtChCurVal[i].Location = new Point(20 + 102 + 3 + 61, 20 + 8 + i * iRowGap);
                 txtChCurVal[i].Tag = i;
                 txtChCurVal[i].Size = new Size(61, 22);
                 txtChCurVal[i].Enabled = false;
@@ -316,7 +316,7 @@ namespace ControlComponent
 
         public void AOControl_UserControlEnable(byte byEnable)
         {
-            bool flag;
+            bool bEnable;
 
             if (this.InvokeRequired)
             {
@@ -333,15 +333,15 @@ namespace ControlComponent
                 // channel is disabled.
                 if ((byEnable & 0x01) == 0x01)
                 {
-                    flag = true;
+                    bEnable = true;
                 }
                 else
                 {
-                    flag = false;
+                    bEnable = false;
                 }
 
-                trackChExpVal[i].Enabled = flag;
-                txtChExpVal[i].Enabled = flag;
+                trackChExpVal[i].Enabled = bEnable;
+                txtChExpVal[i].Enabled = bEnable;
                 byEnable >>= 1;
             }
         }

@@ -103,7 +103,7 @@ namespace ControlComponent
                 txtCntClrPort[i].Text = "00";
                 txtCntClrPort[i].MaxLength = 2;
                 txtCntClrPort[i].KeyPress += new KeyPressEventHandler(this.txtCntClrPort_KeyPress);
-                txtCntClrPort[i].Leave += new EventHandler(this.txtSafetyEnablePort_Leave);
+                txtCntClrPort[i].Leave += new EventHandler(this.txtCntClrPort_Leave);
                 gbxCntClear.Controls.Add(txtCntClrPort[i]);
 
                 chbxCntClrBits[i] = new CheckBox[8];
@@ -139,9 +139,9 @@ namespace ControlComponent
         {
             // An empty box counts as "00".
             if (txtCntClrPort.Text.Length == 0) txtCntClrPort.Text = "00";
-            int num = System.Convert.ToInt32(txtCntClrPort.Text, 16);
+            int nHexTmp = System.Convert.ToInt32(txtCntClrPort.Text, 16);
             // MaxLength 2 keeps the parsed value at 0xFF or less, which fits in a byte.
-            m_byCntClr[(int)txtCntClrPort.Tag] = Convert.ToByte(num);
+            m_byCntClr[(int)txtCntClrPort.Tag] = Convert.ToByte(nHexTmp);
             for (int i = 0; i < 8; i++)
             {
                 // Bits beyond the channel count are dropped from the mask.
@@ -152,7 +152,7 @@ namespace ControlComponent
                 }
                 // Switch check event
                 chbxArray[i].CheckedChanged -= new EventHandler(ChbxCntClr_CheckedChanged);
-                if (((num >> i) & 1) == 1)
+                if (((nHexTmp >> i) & 1) == 1)
                     chbxArray[i].Checked = true;
                 else
                     chbxArray[i].Checked = false;
@@ -160,7 +160,7 @@ namespace ControlComponent
             }
         }
 
-        private void txtSafetyEnablePort_Leave(object sender, EventArgs e)
+        private void txtCntClrPort_Leave(object sender, EventArgs e)
         {
             TextBox txtCntClrPort = (TextBox)sender;
             HandleCntClrTxt_Leave(txtCntClrPort, chbxCntClrBits[(int)txtCntClrPort.Tag]);
@@ -214,29 +214,29 @@ namespace ControlComponent
             {
                 if (null != CntClrClick64)
                 {
-                    UInt32 byCntClr_low = 0x00000000, byCntClr_high = 0x00000000;
+                    UInt32 dwCntClrMask_low = 0x00000000, dwCntClrMask_high = 0x00000000;
                     for (int i = 0; i < 4; i++)
                     {
-                        byCntClr_low += (Convert.ToUInt32(m_byCntClr[i]) << (i * 8));
+                        dwCntClrMask_low += (Convert.ToUInt32(m_byCntClr[i]) << (i * 8));
                     }
                     for (int i = 4; i < m_byCntClr.Length; i++)
                     {
-                        byCntClr_high += (Convert.ToUInt32(m_byCntClr[i]) << ((i - 4) * 8));
+                        dwCntClrMask_high += (Convert.ToUInt32(m_byCntClr[i]) << ((i - 4) * 8));
                     }
-                    CntClrClick64(byCntClr_low, byCntClr_high);
+                    CntClrClick64(dwCntClrMask_low, dwCntClrMask_high);
                 }
             }
             else
             {
                 if(null != CntClrClick)
                 {
-                    UInt32 byCntClr = 0x00000000;
+                    UInt32 dwCntClrMask = 0x00000000;
                     for (int i = 0; i < m_byCntClr.Length; i++)
                     {
                         // Byte 0 fills the lowest bits: bytes {0x01, 0x80} give 0x00008001.
-                        byCntClr += (Convert.ToUInt32(m_byCntClr[i]) << (i * 8));
+                        dwCntClrMask += (Convert.ToUInt32(m_byCntClr[i]) << (i * 8));
                     }
-                    CntClrClick(byCntClr);
+                    CntClrClick(dwCntClrMask);
                 }
             }
 

@@ -38,22 +38,22 @@ namespace ControlComponent
 			{
 				lvDataLog.BeginUpdate();
 
-				ColumnHeader Temp;
+				ColumnHeader column;
 				
 				// Columns
-				Temp = new ColumnHeader();
-				Temp.Text = "Index";
-				lvDataLog.Columns.Add(Temp);
+				column = new ColumnHeader();
+				column.Text = "Index";
+				lvDataLog.Columns.Add(column);
 
 				for(int i = 0; i < numTotalCh.Value; i++)
 				{
-					Temp = new ColumnHeader();
-					Temp.Text = "Ch";
-					lvDataLog.Columns.Add(Temp);
+					column = new ColumnHeader();
+					column.Text = "Ch";
+					lvDataLog.Columns.Add(column);
 
-					Temp = new ColumnHeader();
-					Temp.Text = "Value";
-					lvDataLog.Columns.Add(Temp);
+					column = new ColumnHeader();
+					column.Text = "Value";
+					lvDataLog.Columns.Add(column);
 				}
 
 				// Items
