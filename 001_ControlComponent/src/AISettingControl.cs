@@ -427,7 +427,7 @@ namespace ControlComponent
                 str = str.Substring(0, str.Length - 2);
             str = str + ")";
             this.lbCh.Text = this.m_byChSelected.ToString();
-            this.gbxSelCh.Text = "Selected Channel" + str;
+            this.gbxSelCh.Text = GBXChString + str;
         }
 
         public void RefreshCJCValue(float i_fCJCValue)
@@ -871,7 +871,7 @@ namespace ControlComponent
             this.gbxSelCh.Size = new System.Drawing.Size(300, 123);
             this.gbxSelCh.TabIndex = 0;
             this.gbxSelCh.TabStop = false;
-            this.gbxSelCh.Text = "Selected Channel";
+            this.gbxSelCh.Text = GBXChString;
             this.lbCh.AutoSize = true;
             this.lbCh.Location = new System.Drawing.Point(131, 18);
             this.lbCh.Name = "lbCh";

@@ -146,8 +146,8 @@ namespace ControlComponent
                     itemData.SubItems.Add("");
                
                 // Placeholders until the first data update arrives.
-                itemData.SubItems[1].Text = "*****";
-                itemData.SubItems[2].Text = "*****";
+                itemData.SubItems[DeviceIOPage.IDX_COLUMN_EXP_VALUE].Text = "*****";
+                itemData.SubItems[DeviceIOPage.IDX_COLUMN_CUR_VALUE].Text = "*****";
 
                 lvAOverView.Items.Add(itemData);
             }
