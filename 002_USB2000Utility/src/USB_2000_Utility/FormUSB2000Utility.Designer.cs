@@ -64,7 +64,7 @@ namespace USB_2000_Utility
                         switch (m_usDID[i])
                         {
                             #region
-                            case 4096: aChildNode = new TreeNode("XB-31" + (m_usDID[i] - 4096).ToString("D1").ToString() + " (Board: " + m_byBID[i].ToString() + ")");
+                            case 4096: aChildNode = new TreeNode("XB-31" + (m_usDID[i] - 4096).ToString("D1") + " (Board: " + m_byBID[i].ToString() + ")");
                                 aChildNode.ImageIndex = 1;
                                 aChildNode.SelectedImageIndex = 1;
                                 aRootNode.Nodes.Add(aChildNode);
@@ -301,12 +301,10 @@ namespace USB_2000_Utility
         {
             System.Reflection.Assembly s_pAssembly = System.Reflection.Assembly.GetExecutingAssembly();
             System.Version s_pVersion = s_pAssembly.GetName().Version;
-            int nError_MajorVer = s_pVersion.Major;
-            int nError_MinorVer = s_pVersion.Minor;
-            int nError_BuildNumber = s_pVersion.Build;
-            int nError_RevisionNumber = s_pVersion.Revision;
-            int nError_Build = s_pVersion.Build;
-            int nError_Revision = s_pVersion.Revision;
+            int nMajorVer = s_pVersion.Major;
+            int nMinorVer = s_pVersion.Minor;
+            int nBuildNumber = s_pVersion.Build;
+            int nRevisionNumber = s_pVersion.Revision;
 
             var productAttribute = (System.Reflection.AssemblyProductAttribute)s_pAssembly.GetCustomAttributes(typeof(System.Reflection.AssemblyProductAttribute), false).FirstOrDefault();
             if (productAttribute != null)
@@ -321,11 +319,11 @@ namespace USB_2000_Utility
                 {
                     s_strx86OrX64 = "x64";
                 }
-                this.Text = this.Text + " [" + s_strx86OrX64 + "] v" + nError_MajorVer + "." + nError_MinorVer + "." + nError_BuildNumber + "." + nError_RevisionNumber + " (Build " + nError_Build + ")";
+                this.Text = this.Text + " [" + s_strx86OrX64 + "] v" + nMajorVer + "." + nMinorVer + "." + nBuildNumber + "." + nRevisionNumber + " (Build " + nBuildNumber + ")";
             }
             else
             {
-                this.Text = this.Text + " v" + nError_MajorVer + "." + nError_MinorVer + "." + nError_BuildNumber + "." + nError_RevisionNumber + " (Build " + nError_Build + ")";
+                this.Text = this.Text + " v" + nMajorVer + "." + nMinorVer + "." + nBuildNumber + "." + nRevisionNumber + " (Build " + nBuildNumber + ")";
             }
         }
 
