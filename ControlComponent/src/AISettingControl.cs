@@ -972,9 +972,7 @@ namespace ControlComponent
             this.btnSetSamplerate.Click += new System.EventHandler(this.btnSetSamplerate_Click);
             this.cbxSampleRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxSampleRate.FormattingEnabled = true;
-            ComboBox.ObjectCollection items = this.cbxSampleRate.Items;
-            object[] objArray = new object[] { "10Hz", "200Hz" };
-            items.AddRange(objArray);
+            this.cbxSampleRate.Items.AddRange(new object[] { "10Hz", "200Hz" });
             this.cbxSampleRate.Location = new System.Drawing.Point(88, 14);
             this.cbxSampleRate.Name = "cbxSampleRate";
             this.cbxSampleRate.Size = new System.Drawing.Size(144, 20);
@@ -1022,9 +1020,7 @@ namespace ControlComponent
             this.chbxHiStatus.UseVisualStyleBackColor = true;
             this.cbxHiAlarmMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxHiAlarmMode.FormattingEnabled = true;
-            ComboBox.ObjectCollection objectCollections = this.cbxHiAlarmMode.Items;
-            object[] objArray1 = new object[] { "Momentary", "Latch" };
-            objectCollections.AddRange(objArray1);
+            this.cbxHiAlarmMode.Items.AddRange(new object[] { "Momentary", "Latch" });
             this.cbxHiAlarmMode.Location = new System.Drawing.Point(203, 15);
             this.cbxHiAlarmMode.Name = "cbxHiAlarmMode";
             this.cbxHiAlarmMode.Size = new System.Drawing.Size(91, 20);
@@ -1088,9 +1084,7 @@ namespace ControlComponent
             this.chbxLoStatus.UseVisualStyleBackColor = true;
             this.cbxLoAlarmMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxLoAlarmMode.FormattingEnabled = true;
-            ComboBox.ObjectCollection objectCollections1 = this.cbxLoAlarmMode.Items;
-            object[] objArray2 = new object[] { "Momentary", "Latch" };
-            objectCollections1.AddRange(objArray2);
+            this.cbxLoAlarmMode.Items.AddRange(new object[] { "Momentary", "Latch" });
             this.cbxLoAlarmMode.Location = new System.Drawing.Point(180, 15);
             this.cbxLoAlarmMode.Name = "cbxLoAlarmMode";
             this.cbxLoAlarmMode.Size = new System.Drawing.Size(102, 20);
