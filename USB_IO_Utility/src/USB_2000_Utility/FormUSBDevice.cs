@@ -2712,7 +2712,7 @@ namespace USB_2000_Utility
             //获取系统菜单
             IntPtr hMenu = GetSystemMenu(this.Handle, false);
             //执行EnableMenuItem函数，启用关闭项
-            int res = EnableMenuItem(hMenu, SC_CLOSE, MF_ENABLED);
+            EnableMenuItem(hMenu, SC_CLOSE, MF_ENABLED);
         }
 
         /// <summary>
@@ -2738,7 +2738,7 @@ namespace USB_2000_Utility
                 IntPtr hMenu = GetSystemMenu(this.Handle, false);
                 // With bRevert false, GetSystemMenu returns the window's own menu for changes.
                 // SC_CLOSE is matched by command ID, because MF_BYCOMMAND is 0.
-                int res = EnableMenuItem(hMenu, SC_CLOSE, MF_GRAYED);
+                EnableMenuItem(hMenu, SC_CLOSE, MF_GRAYED);
 
                 // LogBuffer size is uiLogWidth / 1000 × fSampleRate entries per channel. For
                 // example, 2000 and 500 give 1000 entries, so LogBuffer is byTotalCh × 1000. The
@@ -2750,7 +2750,7 @@ namespace USB_2000_Utility
                     PutMeesageToLog("Get bulk value failure", iRes);
 
                     //重新启用系统菜单中的关闭项
-                    res = EnableMenuItem(hMenu, SC_CLOSE, MF_ENABLED);
+                    EnableMenuItem(hMenu, SC_CLOSE, MF_ENABLED);
                     // The log settings controls are turned back on, since no read is running.
                     DataLogPage.EnDisbtnGBXLogSetting(true);
                 }
