@@ -185,17 +185,17 @@ namespace Tests
 
             UI.Find<CheckBox>(page, "chbxSetAll").Checked = false;
             UI.Select(page, List, 0, 2);
-            UI.Click(page, "btnSetHiAlarm");
+            UI.Click(page, "btnClearHiAlarm");
             byte hiStatus, loStatus;
             probe.AI_GetAlarmStatus(out hiStatus, out loStatus);
             Assert.Equal(0x0A, hiStatus);
 
             module.AIValue[3] = 1;
             UI.Find<CheckBox>(page, "chbxSetAll").Checked = true;
-            UI.Click(page, "btnSetHiAlarm");
+            UI.Click(page, "btnClearHiAlarm");
             probe.AI_GetAlarmStatus(out hiStatus, out loStatus);
             Assert.Equal(new byte[] { 0, 0x08 }, new[] { hiStatus, loStatus });
-            UI.Click(page, "btnSetLoAlarm");
+            UI.Click(page, "btnClearLoAlarm");
             probe.AI_GetAlarmStatus(out hiStatus, out loStatus);
             Assert.Equal(0x08, loStatus);
             form.Close();
